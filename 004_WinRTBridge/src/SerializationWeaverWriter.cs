@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
+using BridgeInterface;
 using UnityEngine;
 
 namespace WinRTBridge

@@ -27,7 +27,7 @@ namespace WinRTBridge
 
         public long CastScriptingObjectToScriptingArray(long objectWrapper)
         {
-            return GCHandledObjects.ObjectToGCHandle(new ScriptingPinnedArray(GCHandledObjects.GCHandleToObject(objectWrapper)));
+            return GCHandledObjects.ObjectToGCHandle(new PinnedArray(GCHandledObjects.GCHandleToObject(objectWrapper)));
         }
 
         public AppCallbackItemStub CastScriptingObjectToAppCallbackItemStub(long objectWrapper)
@@ -53,7 +53,7 @@ namespace WinRTBridge
         {
             object boxedObject = GCHandledObjects.GCHandleToObject(objectHandle);
             // A null object is not wrapped, so null is passed on to get a handle.
-            var obj = (boxedObject != null) ? new ScriptingPinnedArray(boxedObject) : null;
+            var obj = (boxedObject != null) ? new PinnedArray(boxedObject) : null;
             return GCHandledObjects.ObjectToGCHandle(obj);
         }
 

@@ -5,6 +5,7 @@
  * free.
  */
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -12,6 +13,21 @@ namespace WinRTBridge
 {
 	internal class TypeInformationGatherer
 	{
+		/// <summary>
+		/// Fills the native record at typeInformation, four pointer-sized slots: the type's name,
+		/// its namespace and its assembly's name as strings the receiver frees, then the type id
+		/// of its base type (0 for none).
+		/// </summary>
+		internal static unsafe void GatherTypeInfo(int typeId, IntPtr typeInformation)
+		{
+			var type = TypeInformation.GetTypeFromTypeId(typeId);
+			var target = (IntPtr*)typeInformation;
+			AllocAndCopyString(GetTypeName(type), target);
+			AllocAndCopyString(type.Namespace, target + 1);
+			AllocAndCopyString(type.GetTypeInfo().Assembly.GetName().Name, target + 2);
+			StorePtr((void**)(target + 3), (void*)TypeInformation.GetTypeIdFromType(type.GetTypeInfo().BaseType));
+		}
+
 		private static string GetTypeName(Type type)
 		{
 			var typeToUse = type;

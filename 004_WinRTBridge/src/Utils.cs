@@ -25,7 +25,7 @@ namespace WinRTBridge
                 // Both '\n' and '\r' are separators, and empty entries are dropped, so
                 // "A.dll\r\nB.dll\r\n" yields just ["A.dll", "B.dll"].
                 var split = assemblies.Split(new char[] {'\n', '\r'}, StringSplitOptions.RemoveEmptyEntries);
-                return (int) AssemblyProvider.LoadAssemblies(split);
+                return (int) AssemblyLoader.LoadAssemblies(split);
             }
             catch (Exception e)
             {
@@ -85,23 +85,23 @@ namespace WinRTBridge
             get
             {
                 // With no remapper the getter reports false, and the setter silently does nothing.
-                if (Serialization.PPtrRemapper.Instance == null)
+                if (UnityEngine.Serialization.PPtrRemapper.Instance == null)
                 {
                     return false;
                 }
 
                 // The current remapper must be a SerializationWeaverRemapper, or the cast throws
                 // InvalidCastException.
-                return ((SerializationWeaverRemapper) Serialization.PPtrRemapper.Instance).canExecuteSerializationCallbacks;
+                return ((SerializationWeaverRemapper) UnityEngine.Serialization.PPtrRemapper.Instance).canExecuteSerializationCallbacks;
             }
             set
             {
-                if (Serialization.PPtrRemapper.Instance == null)
+                if (UnityEngine.Serialization.PPtrRemapper.Instance == null)
                 {
                     return;
                 }
 
-                ((SerializationWeaverRemapper) Serialization.PPtrRemapper.Instance).canExecuteSerializationCallbacks = value;
+                ((SerializationWeaverRemapper) UnityEngine.Serialization.PPtrRemapper.Instance).canExecuteSerializationCallbacks = value;
             }
         }
 

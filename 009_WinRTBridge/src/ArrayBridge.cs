@@ -39,7 +39,7 @@ namespace WinRTBridge {
         }
 
         public void SetArrayTypeValue(long arrayObject, int index, int typeId) {
-            Type t = TypeRegistry.GetTypeFromTypeId(typeId);
+            Type t = TypeInformation.GetTypeFromTypeId(typeId);
             var resolved = GCHandledObjects.GCHandleToObject(arrayObject) as PinnedArray;
             resolved.SetValue(index, t);
         }
@@ -51,7 +51,7 @@ namespace WinRTBridge {
         public int GetArrayTypeValue(long arrayObject, int index) {
             var resolved = GCHandledObjects.GCHandleToObject(arrayObject) as PinnedArray;
             var t = (Type)resolved.GetValue(index);
-            return TypeRegistry.GetTypeIdFromType(t);
+            return TypeInformation.GetTypeIdFromType(t);
         }
 
         public int GetArrayLength(long arrayObject) {

@@ -250,12 +250,12 @@ namespace WinRTBridge
 
             // These ones are already in C#, so I'm just faking out the C++ interface to make them the same format,
             // so we can fill out the function pointers and they'll all be in one struct.
-            getSystemTypeHandleDelegate = new GetSystemTypeHandleDelegate(TypeRegistry.GetTypeObjectHandleFromTypeId);
+            getSystemTypeHandleDelegate = new GetSystemTypeHandleDelegate(TypeInformation.GetTypeObjectHandleFromTypeId);
             // Two fields of the same delegate type point at different TypeRegistry methods. One
             // reads the type id of an object handle, the other the type id of a handle to a
             // System.Type object.
-            getObjectTypeIdDelegate = new GetTypeIdFromObjectDelegate(TypeRegistry.GetObjectTypeIdFromObjectHandle);
-            getTypeIdFromSystemTypeDelegate = new GetTypeIdFromObjectDelegate(TypeRegistry.GetTypeIdFromSystemTypeObjectHandle);
+            getObjectTypeIdDelegate = new GetTypeIdFromObjectDelegate(TypeInformation.GetObjectTypeIdFromObjectHandle);
+            getTypeIdFromSystemTypeDelegate = new GetTypeIdFromObjectDelegate(TypeInformation.GetTypeIdFromSystemTypeObjectHandle);
 
             // GatherTypeInfo must match (int, IntPtr) with no return value; the IntPtr is the
             // native buffer the caller passes in.
@@ -268,19 +268,19 @@ namespace WinRTBridge
 
             // The RuntimeDiagnostics callbacks fill the last ten slots of the table, ending with
             // throwNewUnityExceptionDelegate as slot 35.
-            isDebuggerAttachedDelegate = new IsDebuggerAttachedDelegate(RuntimeDiagnostics.IsDebuggerAttached);
-            throwExceptionDelegate = new ThrowExceptionDelegate(RuntimeDiagnostics.ThrowException);
-            throwNewArgumentExceptionDelegate = new ThrowNewExceptionDelegate(RuntimeDiagnostics.ThrowNewArgumentException);
-            throwNewExceptionDelegate = new ThrowNewExceptionDelegate(RuntimeDiagnostics.ThrowNewException);
-            throwNewIndexOutOfRangeExceptionDelegate = new ThrowNewExceptionDelegate(RuntimeDiagnostics.ThrowNewIndexOutOfRangeException);
-            throwNewInvalidOperationExceptionDelegate = new ThrowNewExceptionDelegate(RuntimeDiagnostics.ThrowNewInvalidOperationException);
-            throwNewNotImplementedExceptionDelegate = new ThrowNewExceptionDelegate(RuntimeDiagnostics.ThrowNewNotImplementedException);
-            throwNewNullReferenceExceptionDelegate = new ThrowNewExceptionDelegate(RuntimeDiagnostics.ThrowNewNullReferenceException);
-            throwNewSecurityExceptionDelegate = new ThrowNewExceptionDelegate(RuntimeDiagnostics.ThrowNewSecurityException);
+            isDebuggerAttachedDelegate = new IsDebuggerAttachedDelegate(Utils.IsDebuggerAttached);
+            throwExceptionDelegate = new ThrowExceptionDelegate(Utils.ThrowException);
+            throwNewArgumentExceptionDelegate = new ThrowNewExceptionDelegate(Utils.ThrowNewArgumentException);
+            throwNewExceptionDelegate = new ThrowNewExceptionDelegate(Utils.ThrowNewException);
+            throwNewIndexOutOfRangeExceptionDelegate = new ThrowNewExceptionDelegate(Utils.ThrowNewIndexOutOfRangeException);
+            throwNewInvalidOperationExceptionDelegate = new ThrowNewExceptionDelegate(Utils.ThrowNewInvalidOperationException);
+            throwNewNotImplementedExceptionDelegate = new ThrowNewExceptionDelegate(Utils.ThrowNewNotImplementedException);
+            throwNewNullReferenceExceptionDelegate = new ThrowNewExceptionDelegate(Utils.ThrowNewNullReferenceException);
+            throwNewSecurityExceptionDelegate = new ThrowNewExceptionDelegate(Utils.ThrowNewSecurityException);
             // After this assignment every field is set. The table writes below read all of them,
             // so a field added above also needs a write placed at the slot position native code
             // expects.
-            throwNewUnityExceptionDelegate = new ThrowNewExceptionDelegate(RuntimeDiagnostics.ThrowNewUnityException);
+            throwNewUnityExceptionDelegate = new ThrowNewExceptionDelegate(Utils.ThrowNewUnityException);
 
 			// Prepare the function table for C++
 			IntPtr* idlFunTable = (IntPtr*)table;

@@ -661,7 +661,7 @@ namespace WinRTBridge
         /// <summary>
         /// Fills an existing AssetBundleRequest referenced by dest; when dest resolves to null the
         /// call does nothing. The path arrives as object and is cast to string, and typeId is
-        /// turned into a Type through TypeRegistry.
+        /// turned into a Type through TypeInformation.
         /// </summary>
         public void MarshallNativeAssetBundleRequestTo(int ptr,
             Int64 assetBundle,
@@ -675,7 +675,7 @@ namespace WinRTBridge
                 managedHandle.m_Ptr = new IntPtr(ptr);
                 managedHandle.m_AssetBundle = (AssetBundle)GCHandledObjects.GCHandleToObject(assetBundle);
                 managedHandle.m_Path = (string)path;
-                managedHandle.m_Type = TypeRegistry.GetTypeFromTypeId(typeId);
+                managedHandle.m_Type = TypeInformation.GetTypeFromTypeId(typeId);
             }
         }
 
@@ -711,7 +711,7 @@ namespace WinRTBridge
             {
                 managedHandle.m_Ptr = new IntPtr(ptr);
                 managedHandle.m_Path = (string)path;
-                managedHandle.m_Type = TypeRegistry.GetTypeFromTypeId(typeId);
+                managedHandle.m_Type = TypeInformation.GetTypeFromTypeId(typeId);
             }
         }
         /// <summary>

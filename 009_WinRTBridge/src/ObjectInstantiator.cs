@@ -15,7 +15,7 @@ namespace WinRTBridge
     {
         public long CreateArray(Int32 typeId, Int32 size)
         {
-            var type = TypeRegistry.GetTypeFromTypeId(typeId);
+            var type = TypeInformation.GetTypeFromTypeId(typeId);
 
             // Array.CreateInstance throws on a negative size. A size of 0 gives an empty array
             // whose PinnedArray.Ptr reports 0.
@@ -25,7 +25,7 @@ namespace WinRTBridge
 
         public long CreateArray2D(Int32 typeId, Int32 size1, Int32 size2)
         {
-            var type = TypeRegistry.GetTypeFromTypeId(typeId);
+            var type = TypeInformation.GetTypeFromTypeId(typeId);
             // For example, sizes 2 and 3 produce a rectangular array with 6 elements. The wrapper
             // keeps that shape in originalArray, and Length reports all 6.
             var scriptingPinnedArray = new PinnedArray(System.Array.CreateInstance(type, new int[] { size1, size2 }));
@@ -34,7 +34,7 @@ namespace WinRTBridge
 
         public long CreateArray3D(Int32 typeId, Int32 size1, Int32 size2, Int32 size3)
         {
-            var type = TypeRegistry.GetTypeFromTypeId(typeId);
+            var type = TypeInformation.GetTypeFromTypeId(typeId);
             var scriptingPinnedArray = new PinnedArray(System.Array.CreateInstance(type, new int[] { size1, size2, size3 }));
             return GCHandledObjects.ObjectToGCHandle(scriptingPinnedArray);
         }
@@ -46,7 +46,7 @@ namespace WinRTBridge
         /// </summary>
         static public long CreateObjectFromTypeId([In] Int32 typeId)
         {
-            var type = TypeRegistry.GetTypeFromTypeId(typeId);
+            var type = TypeInformation.GetTypeFromTypeId(typeId);
             var instance = Activator.CreateInstance(type); // it can be a class or struct, Activator.CreateInstance() works in both
             return GCHandledObjects.ObjectToGCHandle(instance);
         }
