@@ -25,7 +25,7 @@ namespace WinRTBridge
         public void ScriptingObjectSetReferenceDataCachedPtr(object objectWrapper, int cachedPtr)
         {
             var obj = (Object) objectWrapper;
-            obj.m_CachedPtr = new IntPtr(cachedPtr);
+            obj.m_CachedPtr = cachedPtr;
         }
 
         public int ScriptingObjectGetReferenceDataInstanceID(object objectWrapper)

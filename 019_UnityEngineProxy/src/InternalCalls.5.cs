@@ -28,7 +28,7 @@ namespace UnityEngineProxy
 				// A null self is sent as a zero pointer rather than throwing here, so the native
 				// side decides what a missing component means. A non-null self must be a
 				// UnityEngine.Object or the cast throws InvalidCastException.
-				Component_CUSTOM_SendMessageDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), (Int32)p_methodName, GCHandledObjects.ObjectToGCHandle(paramValue), options);
+				Component_CUSTOM_SendMessageDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), (Int32)p_methodName, GCHandledObjects.ObjectToGCHandle(paramValue), options);
 			}
 		}
 
@@ -44,7 +44,7 @@ namespace UnityEngineProxy
 			// as on the phone targets this file is built for.
 			fixed (char* p_methodName = methodName)
 			{
-				Component_CUSTOM_BroadcastMessageDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), (Int32)p_methodName, GCHandledObjects.ObjectToGCHandle(parameter), options);
+				Component_CUSTOM_BroadcastMessageDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), (Int32)p_methodName, GCHandledObjects.ObjectToGCHandle(parameter), options);
 			}
 		}
 
@@ -54,7 +54,7 @@ namespace UnityEngineProxy
 			{
 				Animator_CUSTOM_SetLookAtWeightDelegate = (D_86_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2424]), typeof(D_86_delegateType));
 			}
-			Animator_CUSTOM_SetLookAtWeightDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), weight, bodyWeight, headWeight, eyesWeight, clampWeight);
+			Animator_CUSTOM_SetLookAtWeightDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), weight, bodyWeight, headWeight, eyesWeight, clampWeight);
 		}
 
 		public static unsafe System.Object Animator_CUSTOM_GetLayerName(System.Object self, Int32 layerIndex)
@@ -65,7 +65,7 @@ namespace UnityEngineProxy
 			}
 			// Native text comes back as a managed object, and null is possible. Callers always get
 			// a string instead, so a missing name shows up as "" and never as null.
-			System.Object result__ = (System.Object)Animator_CUSTOM_GetLayerNameDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), layerIndex);
+			System.Object result__ = (System.Object)Animator_CUSTOM_GetLayerNameDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), layerIndex);
 			if (result__ != null)
 			{
 				return result__;
@@ -82,7 +82,7 @@ namespace UnityEngineProxy
 			{
 				Mesh_CUSTOM_GetBlendShapeNameDelegate = (D_87_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2426]), typeof(D_87_delegateType));
 			}
-			System.Object result__ = (System.Object)Mesh_CUSTOM_GetBlendShapeNameDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), index);
+			System.Object result__ = (System.Object)Mesh_CUSTOM_GetBlendShapeNameDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), index);
 			if (result__ != null)
 			{
 				return result__;
@@ -119,7 +119,7 @@ namespace UnityEngineProxy
 			{
 				Animator_CUSTOM_INTERNAL_CALL_MatchTargetDelegate = (D_88_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2428]), typeof(D_88_delegateType));
 			}
-			Animator_CUSTOM_INTERNAL_CALL_MatchTargetDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), matchPosition, matchRotation, targetBodyPart, weightMask, startNormalizedTime, targetNormalizedTime);
+			Animator_CUSTOM_INTERNAL_CALL_MatchTargetDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), matchPosition, matchRotation, targetBodyPart, weightMask, startNormalizedTime, targetNormalizedTime);
 		}
 
 		public static unsafe void Animator_CUSTOM_GotoState(System.Object self, Int32 layer, Single normalizedTime, Int32 stateHash, Single transitionDuration, Single transitionTime)
@@ -128,7 +128,7 @@ namespace UnityEngineProxy
 			{
 				Animator_CUSTOM_GotoStateDelegate = (D_89_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2429]), typeof(D_89_delegateType));
 			}
-			Animator_CUSTOM_GotoStateDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), layer, normalizedTime, stateHash, transitionDuration, transitionTime);
+			Animator_CUSTOM_GotoStateDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), layer, normalizedTime, stateHash, transitionDuration, transitionTime);
 		}
 
 		public static unsafe void Animator_CUSTOM_SetFloatStringDamp(System.Object self, System.String name, Single paramValue, Single dampTime, Single deltaTime)
@@ -139,7 +139,7 @@ namespace UnityEngineProxy
 			}
 			fixed (char* p_name = name)
 			{
-				Animator_CUSTOM_SetFloatStringDampDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), (Int32)p_name, paramValue, dampTime, deltaTime);
+				Animator_CUSTOM_SetFloatStringDampDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), (Int32)p_name, paramValue, dampTime, deltaTime);
 			}
 		}
 
@@ -149,7 +149,7 @@ namespace UnityEngineProxy
 			{
 				Animator_CUSTOM_SetFloatIDDampDelegate = (D_90_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2431]), typeof(D_90_delegateType));
 			}
-			Animator_CUSTOM_SetFloatIDDampDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), id, paramValue, dampTime, deltaTime);
+			Animator_CUSTOM_SetFloatIDDampDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), id, paramValue, dampTime, deltaTime);
 		}
 
 		public static unsafe Single TerrainData_CUSTOM_GetHeight(System.Object self, Int32 x, Int32 y)
@@ -159,7 +159,7 @@ namespace UnityEngineProxy
 				TerrainData_CUSTOM_GetHeightDelegate = (D_91_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2432]), typeof(D_91_delegateType));
 			}
 			// The native return value is cast straight to Single, with no range or NaN check here.
-			return (Single)TerrainData_CUSTOM_GetHeightDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), x, y);
+			return (Single)TerrainData_CUSTOM_GetHeightDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), x, y);
 		}
 
 		public static unsafe Single Terrain_CUSTOM_INTERNAL_CALL_Internal_SampleHeight(System.Object self, Int32 terrainInstance, Int32 worldPosition)
@@ -168,7 +168,7 @@ namespace UnityEngineProxy
 			{
 				Terrain_CUSTOM_INTERNAL_CALL_Internal_SampleHeightDelegate = (D_91_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2433]), typeof(D_91_delegateType));
 			}
-			return (Single)Terrain_CUSTOM_INTERNAL_CALL_Internal_SampleHeightDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), terrainInstance, worldPosition);
+			return (Single)Terrain_CUSTOM_INTERNAL_CALL_Internal_SampleHeightDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), terrainInstance, worldPosition);
 		}
 
 		public static unsafe Single TerrainData_CUSTOM_GetInterpolatedHeight(System.Object self, Single x, Single y)
@@ -177,7 +177,7 @@ namespace UnityEngineProxy
 			{
 				TerrainData_CUSTOM_GetInterpolatedHeightDelegate = (D_92_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2434]), typeof(D_92_delegateType));
 			}
-			return (Single)TerrainData_CUSTOM_GetInterpolatedHeightDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), x, y);
+			return (Single)TerrainData_CUSTOM_GetInterpolatedHeightDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), x, y);
 		}
 
 		public static unsafe Single TerrainData_CUSTOM_GetSteepness(System.Object self, Single x, Single y)
@@ -186,7 +186,7 @@ namespace UnityEngineProxy
 			{
 				TerrainData_CUSTOM_GetSteepnessDelegate = (D_92_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2435]), typeof(D_92_delegateType));
 			}
-			return (Single)TerrainData_CUSTOM_GetSteepnessDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), x, y);
+			return (Single)TerrainData_CUSTOM_GetSteepnessDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), x, y);
 		}
 
 		public static unsafe System.Object TerrainData_CUSTOM_GetHeights(System.Object self, Int32 xBase, Int32 yBase, Int32 width, Int32 height)
@@ -198,7 +198,7 @@ namespace UnityEngineProxy
 			// The native side returns a handle to a pinned array, and it is turned back into the
 			// managed array here. The handle's lifetime is managed by GCHandledObjects, not by
 			// this method.
-			return GCHandledObjects.GCHandleToPinnedArrayObject(TerrainData_CUSTOM_GetHeightsDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), xBase, yBase, width, height));
+			return GCHandledObjects.GCHandleToPinnedArrayObject(TerrainData_CUSTOM_GetHeightsDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), xBase, yBase, width, height));
 		}
 
 		public static unsafe System.Object TerrainData_CUSTOM_GetSupportedLayers(System.Object self, Int32 xBase, Int32 yBase, Int32 totalWidth, Int32 totalHeight)
@@ -207,7 +207,7 @@ namespace UnityEngineProxy
 			{
 				TerrainData_CUSTOM_GetSupportedLayersDelegate = (D_93_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2437]), typeof(D_93_delegateType));
 			}
-			return GCHandledObjects.GCHandleToPinnedArrayObject(TerrainData_CUSTOM_GetSupportedLayersDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), xBase, yBase, totalWidth, totalHeight));
+			return GCHandledObjects.GCHandleToPinnedArrayObject(TerrainData_CUSTOM_GetSupportedLayersDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), xBase, yBase, totalWidth, totalHeight));
 		}
 
 		public static unsafe System.Object TerrainData_CUSTOM_GetAlphamaps(System.Object self, Int32 x, Int32 y, Int32 width, Int32 height)
@@ -216,7 +216,7 @@ namespace UnityEngineProxy
 			{
 				TerrainData_CUSTOM_GetAlphamapsDelegate = (D_93_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2438]), typeof(D_93_delegateType));
 			}
-			return GCHandledObjects.GCHandleToPinnedArrayObject(TerrainData_CUSTOM_GetAlphamapsDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), x, y, width, height));
+			return GCHandledObjects.GCHandleToPinnedArrayObject(TerrainData_CUSTOM_GetAlphamapsDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), x, y, width, height));
 		}
 
 		public static unsafe void TerrainData_CUSTOM_Internal_SetHeights(System.Object self, Int32 xBase, Int32 yBase, Int32 width, Int32 height, System.Object heights)
@@ -228,7 +228,7 @@ namespace UnityEngineProxy
 			// The heights array is handed over as a GC handle, so the native side reads the
 			// managed array in place. Its dimensions are expected to agree with width and height;
 			// nothing here checks that.
-			TerrainData_CUSTOM_Internal_SetHeightsDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), xBase, yBase, width, height, GCHandledObjects.ArrayToGCHandle(heights));
+			TerrainData_CUSTOM_Internal_SetHeightsDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), xBase, yBase, width, height, GCHandledObjects.ArrayToGCHandle(heights));
 		}
 
 		public static unsafe void TerrainData_CUSTOM_Internal_SetHeightsDelayLOD(System.Object self, Int32 xBase, Int32 yBase, Int32 width, Int32 height, System.Object heights)
@@ -237,7 +237,7 @@ namespace UnityEngineProxy
 			{
 				TerrainData_CUSTOM_Internal_SetHeightsDelayLODDelegate = (D_94_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2440]), typeof(D_94_delegateType));
 			}
-			TerrainData_CUSTOM_Internal_SetHeightsDelayLODDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), xBase, yBase, width, height, GCHandledObjects.ArrayToGCHandle(heights));
+			TerrainData_CUSTOM_Internal_SetHeightsDelayLODDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), xBase, yBase, width, height, GCHandledObjects.ArrayToGCHandle(heights));
 		}
 
 		public static unsafe void TerrainData_CUSTOM_Internal_SetAlphamaps(System.Object self, Int32 x, Int32 y, Int32 width, Int32 height, System.Object map)
@@ -246,7 +246,7 @@ namespace UnityEngineProxy
 			{
 				TerrainData_CUSTOM_Internal_SetAlphamapsDelegate = (D_94_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2441]), typeof(D_94_delegateType));
 			}
-			TerrainData_CUSTOM_Internal_SetAlphamapsDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), x, y, width, height, GCHandledObjects.ArrayToGCHandle(map));
+			TerrainData_CUSTOM_Internal_SetAlphamapsDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), x, y, width, height, GCHandledObjects.ArrayToGCHandle(map));
 		}
 
 		public static unsafe System.Object TerrainData_CUSTOM_GetInterpolatedNormal(System.Object self, Single x, Single y)
@@ -261,7 +261,7 @@ namespace UnityEngineProxy
 			Vector3 ret;
 			// The out-pointer comes before self in the argument list; D_95 expects this order, so
 			// the arguments cannot be reordered.
-			TerrainData_CUSTOM_GetInterpolatedNormalDelegate((Int32)(Vector3*)&ret, (self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), x, y);
+			TerrainData_CUSTOM_GetInterpolatedNormalDelegate((Int32)(Vector3*)&ret, (self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), x, y);
 			return (Vector3)ret;
 		}
 
@@ -274,7 +274,7 @@ namespace UnityEngineProxy
 			Color ret;
 			// The same out-buffer pattern is used with a Color. It works only because D_95 treats
 			// the first argument as an untyped address, whatever struct it points to.
-			Texture2D_CUSTOM_GetPixelBilinearDelegate((Int32)(Color*)&ret, (self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), u, v);
+			Texture2D_CUSTOM_GetPixelBilinearDelegate((Int32)(Color*)&ret, (self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), u, v);
 			return (Color)ret;
 		}
 
@@ -284,7 +284,7 @@ namespace UnityEngineProxy
 			{
 				TerrainData_CUSTOM_GetDetailLayerDelegate = (D_96_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2444]), typeof(D_96_delegateType));
 			}
-			return GCHandledObjects.GCHandleToPinnedArrayObject(TerrainData_CUSTOM_GetDetailLayerDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), xBase, yBase, width, height, layer));
+			return GCHandledObjects.GCHandleToPinnedArrayObject(TerrainData_CUSTOM_GetDetailLayerDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), xBase, yBase, width, height, layer));
 		}
 
 		public static unsafe System.Object Texture2D_CUSTOM_GetPixels(System.Object self, Int32 x, Int32 y, Int32 blockWidth, Int32 blockHeight, Int32 miplevel)
@@ -293,7 +293,7 @@ namespace UnityEngineProxy
 			{
 				Texture2D_CUSTOM_GetPixelsDelegate = (D_96_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2445]), typeof(D_96_delegateType));
 			}
-			return GCHandledObjects.GCHandleToPinnedArrayObject(Texture2D_CUSTOM_GetPixelsDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), x, y, blockWidth, blockHeight, miplevel));
+			return GCHandledObjects.GCHandleToPinnedArrayObject(Texture2D_CUSTOM_GetPixelsDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), x, y, blockWidth, blockHeight, miplevel));
 		}
 
 		public static unsafe System.Object RenderTexture_CUSTOM_GetTemporary(Int32 width, Int32 height, Int32 depthBuffer, Int32 format, Int32 readWrite, Int32 antiAliasing)
@@ -315,7 +315,7 @@ namespace UnityEngineProxy
 			}
 			// detailIndex is passed through unchecked; an out-of-range layer is left for the
 			// native side to reject.
-			TerrainData_CUSTOM_Internal_SetDetailLayerDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), xBase, yBase, totalWidth, totalHeight, detailIndex, GCHandledObjects.ArrayToGCHandle(data));
+			TerrainData_CUSTOM_Internal_SetDetailLayerDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), xBase, yBase, totalWidth, totalHeight, detailIndex, GCHandledObjects.ArrayToGCHandle(data));
 		}
 
 		public static unsafe Int32 TerrainData_CUSTOM_INTERNAL_CALL_RemoveTrees(System.Object self, Int32 position, Single radius, Int32 prototypeIndex)
@@ -324,7 +324,7 @@ namespace UnityEngineProxy
 			{
 				TerrainData_CUSTOM_INTERNAL_CALL_RemoveTreesDelegate = (D_98_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2448]), typeof(D_98_delegateType));
 			}
-			return (Int32)TerrainData_CUSTOM_INTERNAL_CALL_RemoveTreesDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), position, radius, prototypeIndex);
+			return (Int32)TerrainData_CUSTOM_INTERNAL_CALL_RemoveTreesDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), position, radius, prototypeIndex);
 		}
 
 		public static unsafe void Terrain_CUSTOM_Internal_SetNeighbors(System.Object self, Int32 terrainInstance, Int32 left, Int32 top, Int32 right, Int32 bottom)
@@ -333,7 +333,7 @@ namespace UnityEngineProxy
 			{
 				Terrain_CUSTOM_Internal_SetNeighborsDelegate = (D_99_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(funcPointers[2449]), typeof(D_99_delegateType));
 			}
-			Terrain_CUSTOM_Internal_SetNeighborsDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), terrainInstance, left, top, right, bottom);
+			Terrain_CUSTOM_Internal_SetNeighborsDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), terrainInstance, left, top, right, bottom);
 		}
 
 		public static unsafe System.Object AssetBundle_CUSTOM_Load(System.Object self, System.String name, System.Object type)
@@ -346,7 +346,7 @@ namespace UnityEngineProxy
 			{
 				// The type argument travels as a GC handle and the loaded asset comes back as one.
 				// The name pointer is only valid inside this fixed block.
-				return GCHandledObjects.GCHandleToObject(AssetBundle_CUSTOM_LoadDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), (Int32)p_name, GCHandledObjects.ObjectToGCHandle(type)));
+				return GCHandledObjects.GCHandleToObject(AssetBundle_CUSTOM_LoadDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), (Int32)p_name, GCHandledObjects.ObjectToGCHandle(type)));
 			}
 		}
 
@@ -360,7 +360,7 @@ namespace UnityEngineProxy
 			{
 				// The async variant shares the D_100 shape with the synchronous load. The object
 				// it returns is resolved from a handle in the same way.
-				return GCHandledObjects.GCHandleToObject(AssetBundle_CUSTOM_LoadAsyncDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), (Int32)p_name, GCHandledObjects.ObjectToGCHandle(type)));
+				return GCHandledObjects.GCHandleToObject(AssetBundle_CUSTOM_LoadAsyncDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), (Int32)p_name, GCHandledObjects.ObjectToGCHandle(type)));
 			}
 		}
 
@@ -374,7 +374,7 @@ namespace UnityEngineProxy
 			{
 				// The coroutine handle returned natively is converted back into the managed object
 				// the caller holds on to.
-				return GCHandledObjects.GCHandleToObject(MonoBehaviour_CUSTOM_StartCoroutineDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : (IntPtr)0), (Int32)p_methodName, GCHandledObjects.ObjectToGCHandle(paramValue)));
+				return GCHandledObjects.GCHandleToObject(MonoBehaviour_CUSTOM_StartCoroutineDelegate((self != null ? ((UnityEngine.Object)self).m_CachedPtr : 0), (Int32)p_methodName, GCHandledObjects.ObjectToGCHandle(paramValue)));
 			}
 		}
 

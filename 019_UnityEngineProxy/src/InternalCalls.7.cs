@@ -24,13 +24,28 @@ public static unsafe partial class InternalCalls
         private static D_181_delegateType SerializedStateReader_CUSTOM_INTERNAL_ReadByteDelegate;
         private static D_182_delegateType SerializedStateWriter_CUSTOM_INTERNAL_WriteByteDelegate;
         private static D_183_delegateType SerializedStateWriter_CUSTOM_INTERNAL_WriteDoubleDelegate;
+        private static D_26_delegateType ScreenCapture_CUSTOM_CaptureScreenshotDelegate;
+        private static D_38_delegateType ScreenCapture_CUSTOM_CaptureScreenshotAsTextureDelegate;
+        private static D_4_delegateType TerrainCollider_Get_Custom_PropTerrainDataDelegate;
+        private static D_74_delegateType TerrainCollider_Set_Custom_PropTerrainDataDelegate;
+        private static D_74_delegateType AssetBundleUtility_CUSTOM_PatchAssetBundlesDelegate;
+        private static D_62_delegateType CrashReportHandler_Get_Custom_PropEnableCaptureExceptionsDelegate;
+        private static D_184_delegateType CrashReportHandler_Set_Custom_PropEnableCaptureExceptionsDelegate;
         /// <summary>
         /// Base address of the native function table. Each entry point reads one 8-byte slot at a
         /// fixed offset from here, so this must be set before any method below is first called. The
         /// slots are 8 bytes apart: 20768, 20776, 20784 and so on. Slot 20768 is 20768 / 8 = entry
         /// 2596.
         /// </summary>
-        private static long funcPointers;
+        private static long* funcPointers;
+
+        /// <summary>
+        /// Called by the runtime's start with the engine's function table.
+        /// </summary>
+        internal static void SetFunctionTable(IntPtr table)
+        {
+            funcPointers = (long*)table;
+        }
 /// <summary>
 /// One shared signature can serve every native function with the same parameter list. D_173 below,
 /// for example, backs three ComputeBuffer calls. Changing a signature changes every caller bound to
@@ -463,5 +478,75 @@ public static void SerializedStateWriter_CUSTOM_INTERNAL_WriteDouble(double para
 [System.Security.SuppressUnmanagedCodeSecurity]
         [return: MarshalAs(UnmanagedType.U1)]
         internal delegate bool D_29_delegateType(int param_0);
+/// <summary>
+/// The filename crosses as a pointer to its UTF-16 characters, pinned for the call.
+/// </summary>
+public static void ScreenCapture_CUSTOM_CaptureScreenshot(string filename, int superSize)
+    {
+    if (ScreenCapture_CUSTOM_CaptureScreenshotDelegate == null)
+    {
+    ScreenCapture_CUSTOM_CaptureScreenshotDelegate = (D_26_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*(long*)((ulong)funcPointers + 20880)), typeof(D_26_delegateType));
+    }
+    unsafe{fixed(char* p0 = filename)
+    {
+    ScreenCapture_CUSTOM_CaptureScreenshotDelegate((int)p0, superSize);
+    }}
+    }
+/// <summary>
+/// The texture comes back as a GC handle.
+/// </summary>
+public static System.Object ScreenCapture_CUSTOM_CaptureScreenshotAsTexture(int superSize)
+    {
+    if (ScreenCapture_CUSTOM_CaptureScreenshotAsTextureDelegate == null)
+    {
+    ScreenCapture_CUSTOM_CaptureScreenshotAsTextureDelegate = (D_38_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*(long*)((ulong)funcPointers + 20888)), typeof(D_38_delegateType));
+    }
+    return GCHandledObjects.GCHandleToObject(ScreenCapture_CUSTOM_CaptureScreenshotAsTextureDelegate(superSize));
+    }
+public static System.Object TerrainCollider_Get_Custom_PropTerrainData(System.Object self)
+    {
+    if (TerrainCollider_Get_Custom_PropTerrainDataDelegate == null)
+    {
+    TerrainCollider_Get_Custom_PropTerrainDataDelegate = (D_4_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*(long*)((ulong)funcPointers + 15056)), typeof(D_4_delegateType));
+    }
+    return GCHandledObjects.GCHandleToObject(TerrainCollider_Get_Custom_PropTerrainDataDelegate(GCHandledObjects.ObjectToGCHandle(self)));
+    }
+public static void TerrainCollider_Set_Custom_PropTerrainData(System.Object self, System.Object paramValue)
+    {
+    if (TerrainCollider_Set_Custom_PropTerrainDataDelegate == null)
+    {
+    TerrainCollider_Set_Custom_PropTerrainDataDelegate = (D_74_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*(long*)((ulong)funcPointers + 5416)), typeof(D_74_delegateType));
+    }
+    TerrainCollider_Set_Custom_PropTerrainDataDelegate(GCHandledObjects.ObjectToGCHandle(self), GCHandledObjects.ObjectToGCHandle(paramValue));
+    }
+/// <summary>
+/// Both arrays cross as GC handles.
+/// </summary>
+public static void AssetBundleUtility_CUSTOM_PatchAssetBundles(System.Object bundles, System.Object filenames)
+    {
+    if (AssetBundleUtility_CUSTOM_PatchAssetBundlesDelegate == null)
+    {
+    AssetBundleUtility_CUSTOM_PatchAssetBundlesDelegate = (D_74_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*(long*)((ulong)funcPointers + 20896)), typeof(D_74_delegateType));
+    }
+    AssetBundleUtility_CUSTOM_PatchAssetBundlesDelegate(GCHandledObjects.ObjectToGCHandle(bundles), GCHandledObjects.ObjectToGCHandle(filenames));
+    }
+public static bool CrashReportHandler_Get_Custom_PropEnableCaptureExceptions()
+    {
+    if (CrashReportHandler_Get_Custom_PropEnableCaptureExceptionsDelegate == null)
+    {
+    CrashReportHandler_Get_Custom_PropEnableCaptureExceptionsDelegate = (D_62_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*(long*)((ulong)funcPointers + 20904)), typeof(D_62_delegateType));
+    }
+    return CrashReportHandler_Get_Custom_PropEnableCaptureExceptionsDelegate();
+    }
+[System.Security.SuppressUnmanagedCodeSecurity]
+        internal delegate void D_184_delegateType([MarshalAs(UnmanagedType.U1)] bool param_0);
+public static void CrashReportHandler_Set_Custom_PropEnableCaptureExceptions(bool paramValue)
+    {
+    if (CrashReportHandler_Set_Custom_PropEnableCaptureExceptionsDelegate == null)
+    {
+    CrashReportHandler_Set_Custom_PropEnableCaptureExceptionsDelegate = (D_184_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*(long*)((ulong)funcPointers + 20912)), typeof(D_184_delegateType));
+    }
+    CrashReportHandler_Set_Custom_PropEnableCaptureExceptionsDelegate(paramValue);
+    }
 }
 }

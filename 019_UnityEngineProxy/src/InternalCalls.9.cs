@@ -2852,14 +2852,18 @@ namespace UnityEngineProxy
             /// </summary>
             kSerializedStateWriter_CUSTOM_INTERNAL_WriteByteFunc,
             /// <summary>
-            /// This is 2609, the highest number that names a call. A new call added directly above
-            /// kFuncDefCount takes 2610 and pushes kFuncDefCount to 2611, while every existing
-            /// number stays the same.
+            /// This is 2609. A new call added directly above kFuncDefCount takes the next number and
+            /// pushes kFuncDefCount up by one, while every existing number stays the same.
             /// </summary>
             kSerializedStateWriter_CUSTOM_INTERNAL_WriteDoubleFunc,
+            kScreenCapture_CUSTOM_CaptureScreenshotFunc,
+            kScreenCapture_CUSTOM_CaptureScreenshotAsTextureFunc,
+            kAssetBundleUtility_CUSTOM_PatchAssetBundlesFunc,
+            kCrashReportHandler_Get_Custom_PropEnableCaptureExceptionsFunc,
+            kCrashReportHandler_Set_Custom_PropEnableCaptureExceptionsFunc,
             /// <summary>
-            /// This is not a call. Its value equals the number of members before it, which is 2610.
-            /// The valid numbers therefore run from 0 to 2609.
+            /// This is not a call. Its value equals the number of members before it, which is 2615.
+            /// The valid numbers therefore run from 0 to 2614.
             /// </summary>
             kFuncDefCount
         }

@@ -11,7 +11,7 @@ namespace UnityEngine
 {
     public class Object
     {
-        internal IntPtr m_CachedPtr;
+        internal int m_CachedPtr;
         internal int m_InstanceID;
     }
 
@@ -291,6 +291,13 @@ namespace UnityEngine
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
     }
 
+    public struct Quaternion { public float x, y, z, w; }
+    public struct JointMotor2D { public float motorSpeed; public float maxMotorTorque; }
+    public struct JointAngleLimits2D { public float min; public float max; }
+    public struct JointTranslationLimits2D { public float min; public float max; }
+    public struct OffMeshLinkData { public int m_Valid; public Vector3 m_StartPos; public Vector3 m_EndPos; }
+    public struct LocationInfo { public double timestamp; public float latitude; public float longitude; }
+
     public struct Color32 { public byte r, g, b, a; }
 
     public struct Rect
@@ -334,6 +341,18 @@ namespace UnityEngine
     {
         object GetNewInstanceToReplaceOldInstance(object value);
         bool CanExecuteSerializationCallbacks();
+    }
+}
+
+namespace UnityEngine.Internal
+{
+    /// <summary>
+    /// Marks the default value of an optional parameter for the engine's documentation.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Parameter)]
+    public class DefaultValueAttribute : Attribute
+    {
+        public DefaultValueAttribute(string value) { }
     }
 }
 
@@ -405,6 +424,13 @@ namespace UnityEngine.XR.Tango
 namespace UnityEngine.XR.WSA.WebCam
 {
     public class PhotoCaptureFrame { internal IntPtr m_NativePtr; }
+}
+
+namespace UnityEngineDelegates
+{
+    internal static class DelegatesStandIn
+    {
+    }
 }
 
 namespace UnityEngineInternal

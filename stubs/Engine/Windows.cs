@@ -15,3 +15,24 @@ namespace System.Runtime.InteropServices.WindowsRuntime
     {
     }
 }
+
+namespace Windows.Storage
+{
+    internal static class StorageStandIn
+    {
+    }
+}
+
+namespace Windows.Storage.Streams
+{
+    internal static class StreamsStandIn
+    {
+    }
+}
+
+namespace Windows.ApplicationModel
+{
+    internal static class ApplicationModelStandIn
+    {
+    }
+}
