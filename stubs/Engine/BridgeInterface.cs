@@ -27,20 +27,45 @@ namespace BridgeInterface
         }
     }
 
-    public interface IArrayTools { }
+    public interface IArrayTools
+    {
+        void SetArrayValue(long arrayObject, int index, long value);
+        long GetArrayValue(long arrayObject, int index);
+        int GetArrayLength(long arrayObject);
+    }
     public interface IDebugOutput { }
     public interface IExceptionHandling { }
     public interface IGCHandledObjects { }
-    public interface IGCHandles { }
-    public interface IMethodTools { }
+    public interface IGCHandles
+    {
+        int Create(object objWrapper);
+        void Release(int handle);
+        object GetObject(int handle);
+    }
+    public interface IMethodTools
+    {
+        void InitializeFunctionTable(int table);
+    }
     public interface IMonoBehaviourSerialization { }
-    public interface IObjectInstantiation { }
+    public interface IObjectInstantiation
+    {
+        long CreateArray(int typeId, int size);
+        long CreateArray2D(int typeId, int size1, int size2);
+        long CreateArray3D(int typeId, int size1, int size2, int size3);
+    }
     public interface IScriptingPinnedArray { }
     public interface ISerializationReader { }
     public interface ISerializationWriter { }
     public interface IMarshalling { }
-    public interface ITypeInformation { }
-    public interface IUtils { }
+    public interface ITypeInformation
+    {
+        int MakeArrayType(int typeId, int rank);
+    }
+    public interface IUtils
+    {
+        int LoadAssemblies(string assemblies);
+        string LoadAssembliesError { get; }
+    }
     public interface IUnityEngineObjectTools { }
 
     public class AppCallbackItemStub
