@@ -65,6 +65,7 @@ namespace BridgeInterface
     {
         int LoadAssemblies(string assemblies);
         string LoadAssembliesError { get; }
+        bool CompareObjects(long a, long b);
     }
     public interface IUnityEngineObjectTools { }
 

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Player : MonoBehaviour
+{
+    public int score = 7;
+    public string playerName = "ada";
+}
