@@ -79,6 +79,9 @@ namespace Tests.Runtime
 			long array = GCHandledObjects.ArrayToGCHandle(new object[2]);
 			arrays.SetArrayValue(array, 1, handle);
 			Assert.Same(text, GCHandledObjects.GCHandleToObject(arrays.GetArrayValue(array, 1)));
+
+			var pinned = new PinnedArray(new[] { 4, 5 });
+			Assert.Equal(5, System.Runtime.InteropServices.Marshal.ReadInt32(new IntPtr(pinned.Ptr), 4));
 		}
 	}
 }
