@@ -34,7 +34,12 @@ namespace BridgeInterface
         int GetArrayLength(long arrayObject);
     }
     public interface IDebugOutput { }
-    public interface IExceptionHandling { }
+    public interface IExceptionHandling
+    {
+        void SetupExceptionHandler(ExceptionHandler handler);
+        void RaiseException(int exceptionType, string exceptionMessage);
+        ExceptionDescription GetExceptionDescription(long handleId);
+    }
     public interface IGCHandledObjects { }
     public interface IGCHandles
     {
@@ -67,7 +72,13 @@ namespace BridgeInterface
         string LoadAssembliesError { get; }
         bool CompareObjects(long a, long b);
     }
-    public interface IUnityEngineObjectTools { }
+    public interface IUnityEngineObjectTools
+    {
+        int ScriptingObjectGetReferenceDataCachedPtrGC(long objectWrapper);
+        void ScriptingObjectSetReferenceDataCachedPtrGC(long objectWrapper, int cachedPtr);
+        int ScriptingObjectGetReferenceDataInstanceIDGC(long objectWrapper);
+        void ScriptingObjectSetReferenceDataInstanceIDGC(long objectWrapper, int instanceID);
+    }
 
     public class AppCallbackItemStub
     {
