@@ -33,7 +33,10 @@ namespace BridgeInterface
         long GetArrayValue(long arrayObject, int index);
         int GetArrayLength(long arrayObject);
     }
-    public interface IDebugOutput { }
+    public interface IDebugOutput
+    {
+        void Log(string message);
+    }
     public interface IExceptionHandling
     {
         void SetupExceptionHandler(ExceptionHandler handler);

@@ -32,6 +32,23 @@ namespace Tests.Runtime
 			Assert.Equal("<Exception occured while getting exception description.", exceptions.GetExceptionDescription(GCHandledObjects.ObjectToGCHandle("no exception")).condition);
 		}
 
+		class Recorder : System.Diagnostics.TraceListener
+		{
+			internal readonly System.Text.StringBuilder Text = new System.Text.StringBuilder();
+			public override void Write(string message) { Text.Append(message); }
+			public override void WriteLine(string message) { Text.AppendLine(message); }
+		}
+
+		[Fact]
+		public void DebugOutputReachesTheDebugger()
+		{
+			var recorder = new Recorder();
+			System.Diagnostics.Trace.Listeners.Add(recorder);
+			BridgeHost.Get<IDebugOutput>().Log("engine says hi");
+			System.Diagnostics.Trace.Listeners.Remove(recorder);
+			Assert.Contains("engine says hi", recorder.Text.ToString());
+		}
+
 		[Fact]
 		public void EngineObjectReferenceDataIsReadAndWritten()
 		{
