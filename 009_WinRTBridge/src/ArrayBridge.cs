@@ -2,7 +2,7 @@
  * Exposes arrays and lists held by the bridge to native code through numeric handles. Each array
  * method decodes its handle with GCHandledObjects into a PinnedArray wrapper, then reads or writes
  * one element, the length, the underlying array or its element pointer. Element values cross as
- * handles, as plain objects in the string variants, or as TypeRegistry ids in the type variants.
+ * handles, as plain objects in the string variants, or as TypeInformation ids in the type variants.
  * FillIListWithObjects makes a managed list match a native array of handles.
  */
 using System;

@@ -2,8 +2,8 @@
  * Fills a native function table with pointers to managed callbacks so the engine's native code can
  * call into scripts. InitializeFunctionTable finds methods by name on a type loaded from the
  * UnityEngine assembly and binds each one to a matching delegate type. It then wraps static
- * methods of TypeRegistry, TypeInformationGatherer, ObjectInstantiator, ArrayBridge and
- * RuntimeDiagnostics in delegates of the same kind. Finally it writes one function pointer per
+ * methods of TypeInformation, TypeInformationGatherer, ObjectInstantiator, ArrayBridge and
+ * Utils in delegates of the same kind. Finally it writes one function pointer per
  * delegate into consecutive slots of the table, whose order must match the layout the native side
  * expects. The delegates live in instance fields, so they stay reachable only as long as this
  * object does.
@@ -251,7 +251,7 @@ namespace WinRTBridge
             // These ones are already in C#, so I'm just faking out the C++ interface to make them the same format,
             // so we can fill out the function pointers and they'll all be in one struct.
             getSystemTypeHandleDelegate = new GetSystemTypeHandleDelegate(TypeInformation.GetTypeObjectHandleFromTypeId);
-            // Two fields of the same delegate type point at different TypeRegistry methods. One
+            // Two fields of the same delegate type point at different TypeInformation methods. One
             // reads the type id of an object handle, the other the type id of a handle to a
             // System.Type object.
             getObjectTypeIdDelegate = new GetTypeIdFromObjectDelegate(TypeInformation.GetObjectTypeIdFromObjectHandle);
@@ -266,7 +266,7 @@ namespace WinRTBridge
             // delegate type.
             fillIListWithObjectsDelegate = new FillIListWithObjectsDelegate(ArrayBridge.FillIListWithObjects);
 
-            // The RuntimeDiagnostics callbacks fill the last ten slots of the table, ending with
+            // The Utils callbacks fill the last ten slots of the table, ending with
             // throwNewUnityExceptionDelegate as slot 35.
             isDebuggerAttachedDelegate = new IsDebuggerAttachedDelegate(Utils.IsDebuggerAttached);
             throwExceptionDelegate = new ThrowExceptionDelegate(Utils.ThrowException);

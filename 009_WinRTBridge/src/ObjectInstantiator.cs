@@ -1,7 +1,7 @@
 /*
  * Creates managed arrays and objects from engine type ids and hands them to native code as long
  * handles obtained from GCHandledObjects. Arrays are wrapped in PinnedArray first, so the handle
- * refers to the wrapper and not to the bare array. Type ids are resolved through TypeRegistry on
+ * refers to the wrapper and not to the bare array. Type ids are resolved through TypeInformation on
  * every call.
  */
 namespace WinRTBridge
