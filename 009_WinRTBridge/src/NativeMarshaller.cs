@@ -74,6 +74,13 @@ namespace WinRTBridge
             { typeof(AnimationPlayable), new AnimationPlayableIntPtrMarshaler() },
             { typeof(CloudService), new CloudServiceIntPtrMarshaler() },
             { typeof(AnimatorControllerPlayable), new AnimatorControllerPlayableIntPtrMarshaler() },
+            { typeof(DetailRenderer), new DetailRendererIntPtrMarshaler() },
+            { typeof(TerrainRenderer), new TerrainRendererIntPtrMarshaler() },
+            { typeof(TreeRenderer), new TreeRendererIntPtrMarshaler() },
+            { typeof(StylePainter), new StylePainterIntPtrMarshaler() },
+            { typeof(UnityEngine.XR.WSA.WebCam.PhotoCaptureFrame), new PhotoCaptureFrameIntPtrMarshaler() },
+            { typeof(UnityEngine.Analytics.UnityAnalyticsHandler), new UnityAnalyticsHandlerIntPtrMarshaler() },
+            { typeof(UnityEngine.XR.Tango.MeshReconstructionServer), new TangoMeshReconstructionServerIntPtrMarshaler() },
         };
 
         /// <summary>

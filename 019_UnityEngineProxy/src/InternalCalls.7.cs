@@ -520,7 +520,7 @@ public static void TerrainCollider_Set_Custom_PropTerrainData(System.Object self
     TerrainCollider_Set_Custom_PropTerrainDataDelegate(GCHandledObjects.ObjectToGCHandle(self), GCHandledObjects.ObjectToGCHandle(paramValue));
     }
 /// <summary>
-/// Both arrays cross as GC handles.
+/// Both arrays cross as GC handles of pinned-array wrappers, as the other array arguments do.
 /// </summary>
 public static void AssetBundleUtility_CUSTOM_PatchAssetBundles(System.Object bundles, System.Object filenames)
     {
@@ -528,7 +528,7 @@ public static void AssetBundleUtility_CUSTOM_PatchAssetBundles(System.Object bun
     {
     AssetBundleUtility_CUSTOM_PatchAssetBundlesDelegate = (D_74_delegateType)Marshal.GetDelegateForFunctionPointer(new IntPtr(*(long*)((ulong)funcPointers + 20896)), typeof(D_74_delegateType));
     }
-    AssetBundleUtility_CUSTOM_PatchAssetBundlesDelegate(GCHandledObjects.ObjectToGCHandle(bundles), GCHandledObjects.ObjectToGCHandle(filenames));
+    AssetBundleUtility_CUSTOM_PatchAssetBundlesDelegate(GCHandledObjects.ArrayToGCHandle(bundles), GCHandledObjects.ArrayToGCHandle(filenames));
     }
 public static bool CrashReportHandler_Get_Custom_PropEnableCaptureExceptions()
     {

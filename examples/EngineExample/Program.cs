@@ -18,9 +18,24 @@ static unsafe class Program
     static extern IntPtr mmap(IntPtr addr, UIntPtr length, int prot, int flags, int fd, IntPtr offset);
 
     static int s_SuperSize;
+    static long s_First, s_Second;
+    static byte s_CaptureExceptions;
+    static delegate* unmanaged<int, long> s_CreateObject;
+    static int s_TextureTypeId;
 
+    // The engine's side of the internal calls the API classes make; objects arrive as handles.
     [UnmanagedCallersOnly]
     static void CaptureScreenshot(int filename, int superSize) { s_SuperSize = superSize; }
+    [UnmanagedCallersOnly]
+    static long CaptureScreenshotAsTexture(int superSize) { s_SuperSize = superSize; return s_CreateObject(s_TextureTypeId); }
+    [UnmanagedCallersOnly]
+    static void TakeTwoObjects(long first, long second) { s_First = first; s_Second = second; }
+    [UnmanagedCallersOnly]
+    static long GetTerrainData(long collider) { return s_Second; }
+    [UnmanagedCallersOnly]
+    static byte GetCaptureExceptions() { return s_CaptureExceptions; }
+    [UnmanagedCallersOnly]
+    static void SetCaptureExceptions(byte value) { s_CaptureExceptions = value; }
 
     static int Main(string[] args)
     {
@@ -41,6 +56,12 @@ static unsafe class Program
         for (int i = 0; i < 2615; i++)
             Marshal.WriteInt64(table, i * 8, 0);
         Marshal.WriteInt64(table, 2610 * 8, (long)(delegate* unmanaged<int, int, void>)&CaptureScreenshot);
+        Marshal.WriteInt64(table, 2611 * 8, (long)(delegate* unmanaged<int, long>)&CaptureScreenshotAsTexture);
+        Marshal.WriteInt64(table, 2612 * 8, (long)(delegate* unmanaged<long, long, void>)&TakeTwoObjects);
+        Marshal.WriteInt64(table, 2613 * 8, (long)(delegate* unmanaged<byte>)&GetCaptureExceptions);
+        Marshal.WriteInt64(table, 2614 * 8, (long)(delegate* unmanaged<byte, void>)&SetCaptureExceptions);
+        Marshal.WriteInt64(table, 677 * 8, (long)(delegate* unmanaged<long, long, void>)&TakeTwoObjects);
+        Marshal.WriteInt64(table, 1882 * 8, (long)(delegate* unmanaged<long, long>)&GetTerrainData);
         RuntimeServices.Initialize(table);
 
         var utils = BridgeHost.Get<IUtils>();
@@ -51,7 +72,8 @@ static unsafe class Program
         var callbacks = mmap(IntPtr.Zero, (UIntPtr)4096, 3, 0x22 | 0x40, -1, IntPtr.Zero);
         BridgeHost.Get<IMethodTools>().InitializeFunctionTable(callbacks.ToInt32());
         var objectTypeId = (delegate* unmanaged<long, int>)((IntPtr*)callbacks)[20];
-        var createObject = (delegate* unmanaged<int, long>)((IntPtr*)callbacks)[23];
+        var createObject = s_CreateObject = (delegate* unmanaged<int, long>)((IntPtr*)callbacks)[23];
+        s_TextureTypeId = TypeInformation.GetTypeIdFromType(typeof(UnityEngine.Texture2D));
 
         var playerType = Assembly.Load(new AssemblyName(Path.GetFileNameWithoutExtension(scripts))).GetType("Player");
         int playerId = TypeInformation.GetTypeIdFromType(playerType);
@@ -68,6 +90,24 @@ static unsafe class Program
 
         UnityEngine.ScreenCapture.CaptureScreenshot("shot.png", 2);
         Console.WriteLine("CaptureScreenshot reached the engine with superSize " + s_SuperSize);
+        var shot = UnityEngine.ScreenCapture.CaptureScreenshotAsTexture(4);
+        Console.WriteLine("CaptureScreenshotAsTexture reached the engine with superSize " + s_SuperSize + " and returned a " + shot.GetType().Name);
+
+        UnityEngine.AssetBundleUtility.PatchAssetBundles(new[] { new UnityEngine.AssetBundle() }, new[] { "level.bundle", "extra.bundle" });
+        Console.WriteLine("PatchAssetBundles handed the engine arrays of " + arrays.GetArrayLength(s_First) + " bundle and " + arrays.GetArrayLength(s_Second) + " file names");
+
+        UnityEngine.CrashReportHandler.CrashReportHandler.enableCaptureExceptions = true;
+        Console.WriteLine("enableCaptureExceptions set the engine's flag to " + s_CaptureExceptions + ", reads back " + UnityEngine.CrashReportHandler.CrashReportHandler.enableCaptureExceptions);
+
+        var collider = new UnityEngine.TerrainCollider();
+        var terrain = new UnityEngine.TerrainData();
+        collider.terrainData = terrain;
+        Console.WriteLine("terrainData handed the engine a " + TypeInformation.GetTypeFromTypeId(objectTypeId(s_First)).Name + " and a " + TypeInformation.GetTypeFromTypeId(objectTypeId(s_Second)).Name + ", reads back the same data: " + (collider.terrainData == terrain));
+
+        var updateMethod = typeof(UnityEngine.ScreenCapture).Assembly.GetType("UnityEngine.XR.Tango.UpdateMethod");
+        Console.WriteLine("Tango update methods: " + string.Join(", ", Enum.GetNames(updateMethod)));
+        GetRemainingChargeCallback remainingCharge = () => 80;
+        Console.WriteLine("remaining charge: " + remainingCharge());
         return 0;
     }
 }

@@ -64,7 +64,18 @@ namespace BridgeInterface
     public interface IScriptingPinnedArray { }
     public interface ISerializationReader { }
     public interface ISerializationWriter { }
-    public interface IMarshalling { }
+    public interface IMarshalling
+    {
+        void MarshalNativePtrIntoFirstFieldGC(long instance, int ptr);
+        int MarshalFirstFieldIntoNativePtrGC(long instance);
+        void SetupMarshalCallbacks(MarshallNativeMonoAnimationEvent1 marshalSetMonoAnimationEvent1, MarshallNativeMonoAnimationEvent2 marshalSetMonoAnimationEvent2, MarshalSetScriptingLOD marshalSetScriptingLOD, MarshalSetNavMeshPath marshalSetNavMeshPath, MarshalSetMonoGUIContent marshalSetMonoGUIContent, MarshalSetLightmapDataMono marshalSetLightmapDataMono, MarshalSetMonoTreePrototype marshalSetMonoTreePrototype, MarshalSetMonoDetailPrototype1 marshalSetMonoDetailPrototype1, MarshalSetMonoDetailPrototype2 marshalSetMonoDetailPrototype2, MarshalSetMonoSplatPrototype marshalSetMonoSplatPrototype, MarshalSetScriptingCharacterInfo marshalSetCharacterInfo, MarshalSetMonoAnimatorControllerParameter marshalSetMonoAnimatorControllerParameter, MarshalCloudServiceConfig marshalCloudServiceConfig, MarshalHumanDescription marshalHumanDescription, MarshalNavMeshTriangulation marshalNavMeshTriangulation);
+        void MarshallManagedScriptingLOD(long so, long target);
+        void MarshallManagedMonoGUIContent(long so, long target);
+        void MarshallManagedMonoDetailPrototype(long so, long target);
+        long MarshallNativeLODTo(float screenRelativeTransitionHeight, float fadeTransitionWidth, long renderers);
+        void MarshallNativeMonoDetailPrototype2To(float minWidth, float maxWidth, float minHeight, float maxHeight, float noiseSpread, float bendFactor, int renderMode, int usePrototypeMesh, long dest);
+        long MarshallNativeScriptingCharacterInfoTo(int index, RectWrapper uv, RectWrapper vert, float width, int size, int style, bool flipped);
+    }
     public interface ITypeInformation
     {
         int MakeArrayType(int typeId, int rank);

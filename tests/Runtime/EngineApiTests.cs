@@ -20,7 +20,7 @@ namespace Tests.Runtime
 		[UnmanagedCallersOnly]
 		static long ReturnSecond(long a) { return GCHandledObjects.ObjectToGCHandle(s_Second); }
 		[UnmanagedCallersOnly]
-		static void TakeLongLong(long a, long b) { s_First = GCHandledObjects.GCHandleToObject(a); s_Second = GCHandledObjects.GCHandleToObject(b); }
+		static void TakeLongLong(long a, long b) { s_First = GCHandledObjects.GCHandleToPinnedArrayObject(a); s_Second = GCHandledObjects.GCHandleToPinnedArrayObject(b); }
 		[UnmanagedCallersOnly]
 		static byte ReturnFlag() { return s_Flag; }
 		[UnmanagedCallersOnly]
