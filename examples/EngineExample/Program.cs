@@ -72,12 +72,12 @@ static unsafe class Program
         var callbacks = mmap(IntPtr.Zero, (UIntPtr)4096, 3, 0x22 | 0x40, -1, IntPtr.Zero);
         BridgeHost.Get<IMethodTools>().InitializeFunctionTable(callbacks.ToInt32());
         var objectTypeId = (delegate* unmanaged<long, int>)((IntPtr*)callbacks)[20];
-        var createObject = s_CreateObject = (delegate* unmanaged<int, long>)((IntPtr*)callbacks)[23];
+        s_CreateObject = (delegate* unmanaged<int, long>)((IntPtr*)callbacks)[23];
         s_TextureTypeId = TypeInformation.GetTypeIdFromType(typeof(UnityEngine.Texture2D));
 
         var playerType = Assembly.Load(new AssemblyName(Path.GetFileNameWithoutExtension(scripts))).GetType("Player");
         int playerId = TypeInformation.GetTypeIdFromType(playerType);
-        long player = createObject(playerId);
+        long player = s_CreateObject(playerId);
         Console.WriteLine("Player type id: " + playerId + ", of the object the table created: " + objectTypeId(player));
 
         var types = BridgeHost.Get<ITypeInformation>();
