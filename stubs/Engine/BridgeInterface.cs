@@ -54,7 +54,16 @@ namespace BridgeInterface
     {
         void InitializeFunctionTable(int table);
     }
-    public interface IMonoBehaviourSerialization { }
+    public interface IMonoBehaviourSerialization
+    {
+        void SetNativeReader(ISerializationReader reader);
+        void SetNativeWriter(ISerializationWriter writer);
+        void SetNativeRemapper(SerializationRemapper_GetScriptingWrapper remapper);
+        void Deserialize(long target);
+        void Serialize(long target);
+        void Remap(long target);
+        string OutputFieldsOfLastSerializable();
+    }
     public interface IObjectInstantiation
     {
         long CreateArray(int typeId, int size);
