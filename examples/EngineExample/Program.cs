@@ -5,7 +5,9 @@
  *   EngineExample path/to/Assembly-CSharp.dll
  */
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Runtime.Loader;
@@ -68,8 +70,9 @@ static unsafe class Program
         int metadata = utils.LoadAssemblies("UnityEngine.dll\n" + Path.GetFileName(scripts));
         Console.WriteLine("metadata: " + (metadata != 0 ? "loaded" : utils.LoadAssembliesError));
 
-        // The bridge's callbacks go into a table below 2 GB, as its 32-bit address requires.
-        var callbacks = mmap(IntPtr.Zero, (UIntPtr)4096, 3, 0x22 | 0x40, -1, IntPtr.Zero);
+        // The bridge's callbacks go into a table below 2 GB, as its 32-bit address requires: a low
+        // address that MAP_FIXED_NOREPLACE keeps to on x86 and Arm alike.
+        var callbacks = mmap((IntPtr)0x40000000, (UIntPtr)4096, 3, 0x22 | 0x100000, -1, IntPtr.Zero);
         BridgeHost.Get<IMethodTools>().InitializeFunctionTable(callbacks.ToInt32());
         var objectTypeId = (delegate* unmanaged<long, int>)((IntPtr*)callbacks)[20];
         s_CreateObject = (delegate* unmanaged<int, long>)((IntPtr*)callbacks)[23];
@@ -108,6 +111,31 @@ static unsafe class Program
         Console.WriteLine("Tango update methods: " + string.Join(", ", Enum.GetNames(updateMethod)));
         GetRemainingChargeCallback remainingCharge = () => 80;
         Console.WriteLine("remaining charge: " + remainingCharge());
+
+        // The engine's part of a remap: the player's engine objects carry instance ids 1, 2, 3, and
+        // the remapper hands back for each id the handle of a new texture with the id + 100.
+        var objectTools = BridgeHost.Get<IUnityEngineObjectTools>();
+        var script = GCHandledObjects.GCHandleToObject(player);
+        Func<List<long>> references = () =>
+        {
+            var handles = new List<long> { GCHandledObjects.ObjectToGCHandle(playerType.GetField("icon").GetValue(script)) };
+            foreach (var badge in (System.Collections.IList)playerType.GetField("badges").GetValue(script))
+                handles.Add(GCHandledObjects.ObjectToGCHandle(badge));
+            return handles;
+        };
+        Func<List<long>, string> instanceIds = handles => string.Join(", ", handles.Select(objectTools.ScriptingObjectGetReferenceDataInstanceIDGC));
+        var before = references();
+        for (int i = 0; i < before.Count; i++)
+            objectTools.ScriptingObjectSetReferenceDataInstanceIDGC(before[i], i + 1);
+        var serializer = BridgeHost.Get<IMonoBehaviourSerialization>();
+        serializer.SetNativeRemapper(instanceId =>
+        {
+            long replacement = s_CreateObject(s_TextureTypeId);
+            objectTools.ScriptingObjectSetReferenceDataInstanceIDGC(replacement, instanceId + 100);
+            return replacement;
+        });
+        serializer.Remap(player);
+        Console.WriteLine("Remap replaced the player's engine objects " + instanceIds(before) + " with " + instanceIds(references()));
         return 0;
     }
 }
