@@ -35,8 +35,9 @@ namespace Tests.Runtime
 		public unsafe void FunctionTableGetsCallablePointers()
 		{
 			BridgeHost.Get<IUtils>().LoadAssemblies("Tests.dll");
-			// The engine's table sits below 2 GB, as the 32-bit table address requires.
-			var table = mmap(IntPtr.Zero, (UIntPtr)4096, 3, 0x22 | 0x40, -1, IntPtr.Zero);
+			// The engine's table sits below 2 GB, as the 32-bit table address requires: a low address
+			// that MAP_FIXED_NOREPLACE keeps to on x86 and Arm alike.
+			var table = mmap((IntPtr)0x40000000, (UIntPtr)4096, 3, 0x22 | 0x100000, -1, IntPtr.Zero);
 			BridgeHost.Get<IMethodTools>().InitializeFunctionTable(table.ToInt32());
 
 			var objectTypeId = (delegate* unmanaged<long, int>)((IntPtr*)table)[20];
