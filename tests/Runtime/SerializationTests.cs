@@ -61,6 +61,14 @@ namespace Tests.Runtime
 			return new Texture2D { m_InstanceID = instanceId };
 		}
 
+		/// <summary>
+		/// The engine's remapper: each instance id maps to the handle of a new texture with the id + 100.
+		/// </summary>
+		static long Replacement(int instanceId)
+		{
+			return GCHandledObjects.ObjectToGCHandle(Texture(instanceId + 100));
+		}
+
 		[Fact]
 		public void RemapReplacesEngineObjectsAndReportsTheFieldThatFails()
 		{
@@ -72,7 +80,7 @@ namespace Tests.Runtime
 				single = Texture(1), broken = broken, array = new[] { Texture(2), null }, list = new List<Texture2D> { Texture(3) },
 				nested = new Nested { texture = Texture(4) }
 			};
-			_serializer.SetNativeRemapper(id => id == 13 ? throw new InvalidOperationException("no replacement") : GCHandledObjects.ObjectToGCHandle(Texture(id + 100)));
+			_serializer.SetNativeRemapper(id => id == 13 ? throw new InvalidOperationException("no replacement") : Replacement(id));
 			_serializer.Remap(GCHandledObjects.ObjectToGCHandle(scene));
 
 			Assert.Equal(101, scene.single.m_InstanceID);
@@ -84,7 +92,7 @@ namespace Tests.Runtime
 			Assert.Contains("no replacement", reported);
 			Assert.Contains("for field broken in class " + typeof(Scene).FullName, reported);
 
-			var weaverRemapper = new SerializationWeaverRemapper(id => GCHandledObjects.ObjectToGCHandle(Texture(id + 100)));
+			var weaverRemapper = new SerializationWeaverRemapper(Replacement);
 			Assert.Equal(105, ((Texture2D)weaverRemapper.GetNewInstanceToReplaceOldInstance(Texture(5))).m_InstanceID);
 			Assert.Null(weaverRemapper.GetNewInstanceToReplaceOldInstance("not an engine object"));
 		}
