@@ -128,7 +128,7 @@ namespace WinRTBridge
                 // listed file is tried by assembly name, and files that fail to load are left out
                 // of the list.
                 if (a != "UnityEngine.dll" && a != "UnityPlayer.dll" && a != "BridgeInterface.dll" && 
-                    a != "UnityEngineDelegates.dll" && a != "UnityEngineProxyAssembly.dll" && 
+                    a != "UnityEngineDelegates.dll" && a != "UnityEngineProxy.dll" && 
                     a != "d3dcompiler_45.dll" && a != "StubCppComponent.dll")
                 {
                     var assemblyName = System.IO.Path.GetFileNameWithoutExtension(a);

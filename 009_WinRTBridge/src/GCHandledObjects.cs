@@ -393,8 +393,8 @@ namespace WinRTBridge
                 if (referenceCount != referenceCountActual)
                     throw new Exception("ValidateObject: referenceCount");
 
-                // The address is compared as a 32-bit value.
-                if (ptrToReferences != ((IntPtr)block.PtrToReferences).ToInt32())
+                // The address is compared as a 32-bit value: its low 32 bits, as the engine holds it.
+                if (ptrToReferences != (int)block.PtrToReferences)
                     throw new Exception("ValidateObject: ptrToReferences");
 
                 var oDbg = block.Handles[handleIdInBlock];

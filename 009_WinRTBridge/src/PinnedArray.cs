@@ -30,9 +30,9 @@ namespace WinRTBridge
             originalArray = array;
             if (array != null)
             {
-                // Convert arrays of enums to arrays of ints.
+                // Convert arrays of enums to arrays of ints, whatever the enum's underlying type.
                 if (originalArray.GetType().GetElementType().GetTypeInfo().IsEnum)
-                    array = originalArray.Cast<int>().ToArray();
+                    array = originalArray.Cast<object>().Select(e => Convert.ToInt32(e)).ToArray();
 
                 // If this type is blittable we can pin it
                 if (IsBlittable(array))
@@ -63,15 +63,18 @@ namespace WinRTBridge
             bool blittable = true;
 
             // A struct of an int and a float passes this check. A struct with a bool field or a
-            // string field fails it. DeclaredFields also includes static fields, so a static
-            // reference field marks the struct as not blittable.
+            // string field fails it, and so does one holding a struct that fails it.
+            // DeclaredFields also includes static fields, so a static reference field marks the
+            // struct as not blittable.
             if (type.GetTypeInfo().IsClass || type.GetTypeInfo().IsInterface)
                 blittable = false;
 
             if (blittable)
             {
                 foreach (var field in type.GetTypeInfo().DeclaredFields)
-                    if (field.FieldType.GetTypeInfo().IsClass || field.FieldType == typeof(bool))
+                    if (field.FieldType.GetTypeInfo().IsClass || field.FieldType == typeof(bool) ||
+                        (!field.IsStatic && field.FieldType.GetTypeInfo().IsValueType && !field.FieldType.GetTypeInfo().IsPrimitive &&
+                         !IsBlittable(Array.CreateInstance(field.FieldType, 0))))
                     {
                         blittable = false;
                         break;
@@ -92,14 +95,34 @@ namespace WinRTBridge
             }
         }
 
+        /// <summary>
+        /// Turns an index into the elements' row-major order into one index per dimension, so
+        /// arrays of every rank are reached the same way. The first dimension takes what is left,
+        /// so an index past the end stays out of range.
+        /// </summary>
+        int[] IndicesOf(Int32 index)
+        {
+            var indices = new int[originalArray.Rank];
+            for (int dimension = originalArray.Rank - 1; dimension > 0; dimension--)
+            {
+                indices[dimension] = index % originalArray.GetLength(dimension);
+                index /= originalArray.GetLength(dimension);
+            }
+            indices[0] = index;
+            return indices;
+        }
+
         public void SetValue(Int32 index, object value)
         {
-            originalArray.SetValue(value, index);
+            originalArray.SetValue(value, IndicesOf(index));
+            // An enum array's pinned int copy takes the value too, so native code reads it at Ptr.
+            if (array != originalArray)
+                array.SetValue(Convert.ToInt32(value), index);
         }
 
         public object GetValue(Int32 index)
         {
-            return originalArray.GetValue(index);
+            return originalArray.GetValue(IndicesOf(index));
         }
 
         public Int32 Length

@@ -28,9 +28,9 @@ namespace WinRTBridge
         }
 
         /// <summary>
-        /// Unity object elements are replaced one by one, and null entries are left alone. Class
-        /// elements that Serialization would serialize are walked field by field. Any other element
-        /// type, such as a struct or string, is left unchanged.
+        /// Unity object elements are replaced one by one, and class elements that Serialization
+        /// would serialize are walked field by field; null entries of either are left alone. Any
+        /// other element type, such as a struct or string, is left unchanged.
         /// </summary>
         internal static void RemapArray(IList list, Type listType, SerializationRemapper_GetScriptingWrapper remapper)
         {
@@ -48,7 +48,8 @@ namespace WinRTBridge
                 for (int i = 0; i != list.Count; ++i)
                 {
                     var value = list[i];
-                    RemapFieldsOf(value, listType, remapper);
+                    if (value != null)
+                        RemapFieldsOf(value, listType, remapper);
                 }
             }
         }

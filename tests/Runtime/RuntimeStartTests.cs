@@ -11,6 +11,10 @@ namespace Tests.Runtime
 		[DllImport("libc", SetLastError = true)]
 		static extern IntPtr mmap(IntPtr addr, UIntPtr length, int prot, int flags, int fd, IntPtr offset);
 
+		enum Small : byte { A, B, C }
+		struct Named { public string name; }
+		struct Holder { public int id; public Named named; }
+
 		public RuntimeStartTests()
 		{
 			TestEngine.Start();
@@ -63,7 +67,12 @@ namespace Tests.Runtime
 			var arrays = BridgeHost.Get<IArrayTools>();
 			int intId = TypeInformation.GetTypeIdFromType(typeof(int));
 			Assert.Equal(5, arrays.GetArrayLength(creator.CreateArray(intId, 5)));
-			Assert.IsType<int[,]>(GCHandledObjects.GCHandleToPinnedArrayObject(creator.CreateArray2D(intId, 2, 3)));
+			long grid = creator.CreateArray2D(intId, 2, 3);
+			Assert.IsType<int[,]>(GCHandledObjects.GCHandleToPinnedArrayObject(grid));
+			// Elements are reached by their index in row-major order, as they lie in memory.
+			arrays.SetArrayValue(grid, 4, GCHandledObjects.ObjectToGCHandle(9));
+			Assert.Equal(9, ((int[,])GCHandledObjects.GCHandleToPinnedArrayObject(grid))[1, 1]);
+			Assert.Equal(9, GCHandledObjects.GCHandleToObject(arrays.GetArrayValue(grid, 4)));
 			Assert.IsType<int[,,]>(GCHandledObjects.GCHandleToPinnedArrayObject(creator.CreateArray3D(intId, 2, 3, 4)));
 			Assert.IsType<Version>(GCHandledObjects.GCHandleToObject(ObjectInstantiator.CreateObjectFromTypeId(TypeInformation.GetTypeIdFromType(typeof(Version)))));
 		}
@@ -83,6 +92,20 @@ namespace Tests.Runtime
 
 			var pinned = new PinnedArray(new[] { 4, 5 });
 			Assert.Equal(5, System.Runtime.InteropServices.Marshal.ReadInt32(new IntPtr(pinned.Ptr), 4));
+			// An enum array is pinned as ints, and a value set later reaches that copy.
+			var enums = new PinnedArray(new[] { Small.A, Small.B });
+			enums.SetValue(0, Small.C);
+			Assert.Equal(2, System.Runtime.InteropServices.Marshal.ReadInt32(new IntPtr(enums.Ptr), 0));
+			// A struct holding a struct with a reference is not pinned.
+			Assert.Equal(0, new PinnedArray(new Holder[1]).Ptr);
+
+			// The engine's view of a handle, with the counts' address narrowed to int as it holds it.
+			string reported = null;
+			BridgeHost.Get<IExceptionHandling>().SetupExceptionHandler((h, message) => reported = message);
+			var objects = (GCHandledObjects)BridgeHost.Get<IGCHandledObjects>();
+			int blockId = (int)handle >> 11;
+			objects.ValidateObject(handle, blockId, (int)handle & 2047, 1, (int)objects.GetPointerToReferences(blockId));
+			Assert.Null(reported);
 		}
 	}
 }
