@@ -76,7 +76,7 @@ namespace WinRTBridge
             {
                 // Each entry is compared exactly and case-sensitively as a whole, so an entry with
                 // a directory prefix or different casing is not skipped.
-                if (path != "UnityEngine.CoreModule.dll" && path != "UnityPlayer.dll" && path != "BridgeInterface.dll" && path != "UnityEngineDelegates.dll" && path != "UnityEngineProxyAssembly.dll" && path != "d3dcompiler_45.dll" && path != "StubCppComponent.dll")
+                if (path != "UnityEngine.CoreModule.dll" && path != "UnityPlayer.dll" && path != "BridgeInterface.dll" && path != "UnityEngineDelegates.dll" && path != "UnityEngineProxy.dll" && path != "d3dcompiler_45.dll" && path != "StubCppComponent.dll")
                 {
                     // Loading is by simple name, so Game.Scripts.dll becomes Game.Scripts. An
                     // assembly that fails to load is silently left out.

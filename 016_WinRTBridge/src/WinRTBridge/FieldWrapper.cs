@@ -28,16 +28,16 @@ namespace WinRTBridge
         static private Action<object, object> CreateSetter(FieldInfo field, Type classType)
         {
             var paramTarget = Expression.Parameter(typeof(object), "target");
-            // The target is cast with TypeAs, so a target of the wrong type becomes null and the
-            // field access then throws.
-            var targetAsClass = Expression.TypeAs(paramTarget, classType);
+            // A class target is cast with TypeAs, so a target of the wrong type becomes null and the
+            // field access then throws. A struct target is unboxed, so the field is set in the box.
+            var targetAsClass = classType.GetTypeInfo().IsValueType ? Expression.Unbox(paramTarget, classType) : Expression.TypeAs(paramTarget, classType);
             var paramValue = Expression.Parameter(typeof(object), "value");
 
-            // Class-typed fields take the value through TypeAs, so a value of the wrong type is
-            // assigned as null. Other field types unbox, which throws on a mismatched or null
-            // value.
+            // Class- and interface-typed fields take the value through TypeAs, so a value of the
+            // wrong type is assigned as null. Value-typed fields unbox, which throws on a
+            // mismatched or null value.
             UnaryExpression valueAscasted;
-            if (field.FieldType.GetTypeInfo().IsClass)
+            if (!field.FieldType.GetTypeInfo().IsValueType)
                 valueAscasted = Expression.TypeAs(paramValue, field.FieldType);
             else
                 valueAscasted = Expression.Unbox(paramValue, field.FieldType);
@@ -45,14 +45,14 @@ namespace WinRTBridge
             MemberExpression fieldAccess = Expression.Field(targetAsClass, field);
             BinaryExpression assignment = Expression.Assign(fieldAccess, valueAscasted);
 
-            var lambda = Expression.Lambda(assignment, new ParameterExpression[] { paramTarget, paramValue });
+            var lambda = Expression.Lambda(typeof(Action<object, object>), assignment, new ParameterExpression[] { paramTarget, paramValue });
             return (Action<object, object>)lambda.Compile();
         }
 
         static private Func<object, object> CreateGetter(FieldInfo field, Type classType)
         {
             var param = Expression.Parameter(typeof(object), "target");
-            var castTarget = Expression.TypeAs(param, classType);
+            var castTarget = classType.GetTypeInfo().IsValueType ? Expression.Unbox(param, classType) : Expression.TypeAs(param, classType);
             MemberExpression fieldAccess = Expression.Field(castTarget, field);
             // Converting to object boxes value-type field values, so the caller always receives an
             // object.

@@ -482,7 +482,7 @@ namespace WinRTBridge
                 {
                     throw new Exception("ValidateObject: referenceCount");
                 }
-                if (ptrToReferences != block.PtrToReferences.ToInt32())
+                if (ptrToReferences != (int)block.PtrToReferences)
                 {
                     throw new Exception("ValidateObject: ptrToReferences");
                 }
