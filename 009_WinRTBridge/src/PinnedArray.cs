@@ -97,8 +97,8 @@ namespace WinRTBridge
 
         /// <summary>
         /// Turns an index into the elements' row-major order into one index per dimension, so
-        /// arrays of every rank are reached the same way. The first dimension takes what is left,
-        /// so an index past the end stays out of range.
+        /// arrays of a higher rank are reached as one-dimensional ones are. The first dimension
+        /// takes what is left, so an index past the end stays out of range.
         /// </summary>
         int[] IndicesOf(Int32 index)
         {
@@ -114,7 +114,10 @@ namespace WinRTBridge
 
         public void SetValue(Int32 index, object value)
         {
-            originalArray.SetValue(value, IndicesOf(index));
+            if (originalArray.Rank == 1)
+                originalArray.SetValue(value, index);
+            else
+                originalArray.SetValue(value, IndicesOf(index));
             // An enum array's pinned int copy takes the value too, so native code reads it at Ptr.
             if (array != originalArray)
                 array.SetValue(Convert.ToInt32(value), index);
@@ -122,7 +125,7 @@ namespace WinRTBridge
 
         public object GetValue(Int32 index)
         {
-            return originalArray.GetValue(IndicesOf(index));
+            return originalArray.Rank == 1 ? originalArray.GetValue(index) : originalArray.GetValue(IndicesOf(index));
         }
 
         public Int32 Length
