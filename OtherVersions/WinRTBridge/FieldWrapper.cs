@@ -36,14 +36,14 @@ namespace WinRTBridge
             // Class- and interface-typed fields take the value through TypeAs, so a value of the
             // wrong type is assigned as null. Value-typed fields unbox, which throws on a
             // mismatched or null value.
-            UnaryExpression valueAscasted;
+            UnaryExpression valueConverted;
             if (!field.FieldType.GetTypeInfo().IsValueType)
-                valueAscasted = Expression.TypeAs(paramValue, field.FieldType);
+                valueConverted = Expression.TypeAs(paramValue, field.FieldType);
             else
-                valueAscasted = Expression.Unbox(paramValue, field.FieldType);
+                valueConverted = Expression.Unbox(paramValue, field.FieldType);
 
             MemberExpression fieldAccess = Expression.Field(targetAsClass, field);
-            BinaryExpression assignment = Expression.Assign(fieldAccess, valueAscasted);
+            BinaryExpression assignment = Expression.Assign(fieldAccess, valueConverted);
 
             var lambda = Expression.Lambda(typeof(Action<object, object>), assignment, new ParameterExpression[] { paramTarget, paramValue });
             return (Action<object, object>)lambda.Compile();

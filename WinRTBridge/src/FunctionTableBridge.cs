@@ -128,7 +128,7 @@ namespace WinRTBridge
         {
             // Assembly.GetType returns null when no type has this name, and the DeclaredMethods
             // loop below then throws before anything is bound.
-            var theType = AssemblyLoader.UnityEngineAssembly.GetType("UnityEngine.Internal.$MethodUtility");
+            var methodUtilityType = AssemblyLoader.UnityEngineAssembly.GetType("UnityEngine.Internal.$MethodUtility");
 
             MethodInfo getUnityTypeInfo = null;
             MethodInfo createInstanceMethodInfo = null;
@@ -152,7 +152,7 @@ namespace WinRTBridge
 
             // DeclaredMethods lists only methods declared on this type itself, not inherited ones,
             // and includes both public and non-public methods.
-            foreach (var method in theType.GetTypeInfo().DeclaredMethods)
+            foreach (var method in methodUtilityType.GetTypeInfo().DeclaredMethods)
             {
                 // Names that begin with '$' are skipped, so a helper whose name matches a case
                 // below but carries the prefix is never bound.

@@ -434,7 +434,7 @@ namespace WinRTBridge
 
         /// <summary>
         /// Sends the path's native pointer, widened to Int64, together with its corner array. The
-        /// array is wrapped in a PinnedArray the same way MarshallNativeMonoNavMashPathTo unwraps
+        /// array is wrapped in a PinnedArray the same way MarshallNativeNavMashPathTo unwraps
         /// it.
         /// </summary>
         public void MarshallManagedMonoNavMeshPath(long so, long target)
