@@ -88,11 +88,9 @@ namespace WinRTBridge
                     return 0;
                 }
 
-                IntPtr addr1 = gchandle.AddrOfPinnedObject();
-
                 // The address of the first element stays valid only until Release frees the
                 // returned handle.
-                addr = addr1.ToInt64();
+                addr = gchandle.AddrOfPinnedObject().ToInt64();
 
                 return (long)GCHandle.ToIntPtr(gchandle);
 

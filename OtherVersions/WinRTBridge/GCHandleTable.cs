@@ -22,15 +22,13 @@ namespace WinRTBridge
         public int Create(object objWrapper)
         {
             GCHandle gcHandle = GCHandle.Alloc(objWrapper);
-            int num = (int)GCHandle.ToIntPtr(gcHandle);
-            return num;
+            return (int)GCHandle.ToIntPtr(gcHandle);
         }
         
         public int CreateWeak(object objWrapper)
         {
             GCHandle gcHandle = GCHandle.Alloc(objWrapper, GCHandleType.Weak);
-            int num = (int)GCHandle.ToIntPtr(gcHandle);
-            return num;
+            return (int)GCHandle.ToIntPtr(gcHandle);
         }
 
         public void Release(int handle)

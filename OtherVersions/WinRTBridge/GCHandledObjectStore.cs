@@ -51,8 +51,7 @@ namespace WinRTBridge
             {
                 if (blockId >= _blocks.Count)
                     ExceptionBridge.LogException(new Exception("Requested in correct block " + blockId + ", max blocks " + _blocks.Count));
-                long ptrToReferences = _blocks[blockId].PtrToReferences.ToInt64();
-                return ptrToReferences;
+                return _blocks[blockId].PtrToReferences.ToInt64();
             }
         }
 

@@ -103,8 +103,7 @@ namespace WinRTBridge
                     {
                         // The native handle is narrowed to int and resolved through the table
                         // returned by RuntimeServices.GetGCHandles.
-                        object result = RuntimeServices.GetGCHandles().GetObject((int)handle);
-                        return result;
+                        return RuntimeServices.GetGCHandles().GetObject((int)handle);
                     });
 
                 ScriptingUtils._getMethodDelegate = new GetMethodDelegate(InternalUtils.GetMethod);

@@ -38,8 +38,7 @@ namespace WinRTBridge
             lock (_blocks) {
                 if (!(blockId < _blocks.Count))
                     ExceptionBridge.HandleException(new Exception("Requested in correct block " + blockId + ", max blocks " + _blocks.Count));
-                var result = _blocks[blockId].PtrToReferences.ToInt64();
-                return result;
+                return _blocks[blockId].PtrToReferences.ToInt64();
             }
         }
 

@@ -146,7 +146,7 @@ namespace WinRTBridge
         /// </summary>
         internal static void SetGlobalAlignForArray(int index, int length, Type arrayType)
         {
-            globalAlign = (index == length - 1 || arrayType == typeof(string) || arrayType.IsStruct() || arrayType.GetTypeInfo().IsClass) ? true : false;
+            globalAlign = (index == length - 1 || arrayType == typeof(string) || arrayType.IsStruct() || arrayType.GetTypeInfo().IsClass);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace WinRTBridge
         /// </summary>
         public static bool ShouldAlign(Type fieldType)
         {
-            return globalAlign && (fieldType == typeof(bool) || fieldType.IsGenericList() || fieldType.IsArray || fieldType.IsStruct() || fieldType == typeof(string) || fieldType == typeof(byte)) ? true : false;
+            return globalAlign && (fieldType == typeof(bool) || fieldType.IsGenericList() || fieldType.IsArray || fieldType.IsStruct() || fieldType == typeof(string) || fieldType == typeof(byte));
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace WinRTBridge
         /// </summary>
         public static bool ShouldArrayFieldTypeBeSerialized(Type fieldType)
         {
-            return (fieldType != typeof(double)) ? true : false;
+            return fieldType != typeof(double);
         }
 
         /// <summary>

@@ -93,9 +93,7 @@ namespace WinRTBridge
             _serializationReader_Read((int)output.AddrOfPinnedObject(), length, Serialization.ShouldAlign(typeof(string)));
             output.Free();
 
-            var result = System.Text.Encoding.UTF8.GetString(buffer, 0, length);
-
-            return result;
+            return System.Text.Encoding.UTF8.GetString(buffer, 0, length);
         }
 
         /// <summary>
@@ -202,8 +200,7 @@ namespace WinRTBridge
         /// </summary>
         internal object ReadAnimationCurve()
         {
-            var result = new AnimationCurve(new System.IntPtr(_serializationReaderReadAnimationCurve()));
-            return result;
+            return new AnimationCurve(new System.IntPtr(_serializationReaderReadAnimationCurve()));
         }
 
         /// <summary>
