@@ -1,6 +1,6 @@
 /*
  * Does the editor's part for the WP8 extension: creates the module by name as the editor does,
- * asks it for the postprocessor and runs its jobs.
+ * asks it for the postprocessor and runs PostProcess, FindPluginFilesToCopy and LaunchPlayer.
  * Usage: EditorExample <stagingArea> <playerPackage> <installPath> <pluginFolder>
  */
 using System;
