@@ -14,8 +14,8 @@ namespace UnityEngineProxy
                 // example, 16408 / 8 = slot 2051, and each following method in this file reads the
                 // next slot, 8 bytes further on. Changing one offset calls a different native
                 // function through the same delegate type.
-                ParticleEmitter_Set_Custom_PropParticlesDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16408))))), typeof(D_45_delegateType))));
+                ParticleEmitter_Set_Custom_PropParticlesDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16408))), typeof(D_45_delegateType))));
             }
             // A null self is sent as native pointer 0 instead of throwing, so the native side gets
             // the null case. A non-null self must be a UnityEngine.Object, or the cast throws
@@ -28,8 +28,8 @@ namespace UnityEngineProxy
         {
             if ((ParticleAnimator_Set_Custom_PropColorAnimationDelegate == null))
             {
-                ParticleAnimator_Set_Custom_PropColorAnimationDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16416))))), typeof(D_45_delegateType))));
+                ParticleAnimator_Set_Custom_PropColorAnimationDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16416))), typeof(D_45_delegateType))));
             }
             ParticleAnimator_Set_Custom_PropColorAnimationDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), WinRTBridge.GCHandledObjects.ArrayToGCHandle(paramValue));
         }
@@ -38,8 +38,8 @@ namespace UnityEngineProxy
         {
             if ((ParticleRenderer_Set_Custom_PropUvTilesDelegate == null))
             {
-                ParticleRenderer_Set_Custom_PropUvTilesDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16424))))), typeof(D_45_delegateType))));
+                ParticleRenderer_Set_Custom_PropUvTilesDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16424))), typeof(D_45_delegateType))));
             }
             ParticleRenderer_Set_Custom_PropUvTilesDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), WinRTBridge.GCHandledObjects.ArrayToGCHandle(paramValue));
         }
@@ -48,8 +48,8 @@ namespace UnityEngineProxy
         {
             if ((Graphics_CUSTOM_Internal_SetRandomWriteTargetBufferDelegate == null))
             {
-                Graphics_CUSTOM_Internal_SetRandomWriteTargetBufferDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16432))))), typeof(D_45_delegateType))));
+                Graphics_CUSTOM_Internal_SetRandomWriteTargetBufferDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16432))), typeof(D_45_delegateType))));
             }
             // ObjectToGCHandle is used here, not ArrayToGCHandle, because uav is handed over as a
             // single object and not as an array.
@@ -60,8 +60,8 @@ namespace UnityEngineProxy
         {
             if ((LightProbes_Set_Custom_PropCoefficientsDelegate == null))
             {
-                LightProbes_Set_Custom_PropCoefficientsDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16440))))), typeof(D_45_delegateType))));
+                LightProbes_Set_Custom_PropCoefficientsDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16440))), typeof(D_45_delegateType))));
             }
             LightProbes_Set_Custom_PropCoefficientsDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), WinRTBridge.GCHandledObjects.ArrayToGCHandle(paramValue));
         }
@@ -70,8 +70,8 @@ namespace UnityEngineProxy
         {
             if ((GUITexture_Set_Custom_PropBorderDelegate == null))
             {
-                GUITexture_Set_Custom_PropBorderDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16448))))), typeof(D_45_delegateType))));
+                GUITexture_Set_Custom_PropBorderDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16448))), typeof(D_45_delegateType))));
             }
             // This setter passes the value through ObjectToGCHandle, unlike the array setters
             // around it, because the border value is handed over as one object.
@@ -82,8 +82,8 @@ namespace UnityEngineProxy
         {
             if ((Font_Set_Custom_PropFontNamesDelegate == null))
             {
-                Font_Set_Custom_PropFontNamesDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16456))))), typeof(D_45_delegateType))));
+                Font_Set_Custom_PropFontNamesDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16456))), typeof(D_45_delegateType))));
             }
             Font_Set_Custom_PropFontNamesDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), WinRTBridge.GCHandledObjects.ArrayToGCHandle(paramValue));
         }
@@ -92,8 +92,8 @@ namespace UnityEngineProxy
         {
             if ((Font_Set_Custom_PropCharacterInfoDelegate == null))
             {
-                Font_Set_Custom_PropCharacterInfoDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16464))))), typeof(D_45_delegateType))));
+                Font_Set_Custom_PropCharacterInfoDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16464))), typeof(D_45_delegateType))));
             }
             Font_Set_Custom_PropCharacterInfoDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), WinRTBridge.GCHandledObjects.ArrayToGCHandle(paramValue));
         }
@@ -102,8 +102,8 @@ namespace UnityEngineProxy
         {
             if ((Texture2D_CUSTOM_LoadRawTextureDataDelegate == null))
             {
-                Texture2D_CUSTOM_LoadRawTextureDataDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16472))))), typeof(D_45_delegateType))));
+                Texture2D_CUSTOM_LoadRawTextureDataDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16472))), typeof(D_45_delegateType))));
             }
             Texture2D_CUSTOM_LoadRawTextureDataDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), WinRTBridge.GCHandledObjects.ArrayToGCHandle(data));
         }
@@ -112,8 +112,8 @@ namespace UnityEngineProxy
         {
             if ((LODGroup_CUSTOM_SetLODSDelegate == null))
             {
-                LODGroup_CUSTOM_SetLODSDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16480))))), typeof(D_45_delegateType))));
+                LODGroup_CUSTOM_SetLODSDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16480))), typeof(D_45_delegateType))));
             }
             LODGroup_CUSTOM_SetLODSDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), WinRTBridge.GCHandledObjects.ArrayToGCHandle(scriptingLODs));
         }
@@ -122,8 +122,8 @@ namespace UnityEngineProxy
         {
             if ((LightProbeGroup_Set_Custom_PropProbePositionsDelegate == null))
             {
-                LightProbeGroup_Set_Custom_PropProbePositionsDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16488))))), typeof(D_45_delegateType))));
+                LightProbeGroup_Set_Custom_PropProbePositionsDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16488))), typeof(D_45_delegateType))));
             }
             LightProbeGroup_Set_Custom_PropProbePositionsDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), WinRTBridge.GCHandledObjects.ArrayToGCHandle(paramValue));
         }
@@ -132,8 +132,8 @@ namespace UnityEngineProxy
         {
             if ((Shader_CUSTOM_SetGlobalBufferDelegate == null))
             {
-                Shader_CUSTOM_SetGlobalBufferDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16496))))), typeof(D_45_delegateType))));
+                Shader_CUSTOM_SetGlobalBufferDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16496))), typeof(D_45_delegateType))));
             }
             // Pinning the string keeps its characters from moving while the native side reads
             // them. The address is only valid inside this block. A null string gives a null
@@ -150,8 +150,8 @@ namespace UnityEngineProxy
         {
             if ((Material_Set_Custom_PropShaderKeywordsDelegate == null))
             {
-                Material_Set_Custom_PropShaderKeywordsDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16504))))), typeof(D_45_delegateType))));
+                Material_Set_Custom_PropShaderKeywordsDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16504))), typeof(D_45_delegateType))));
             }
             Material_Set_Custom_PropShaderKeywordsDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), WinRTBridge.GCHandledObjects.ArrayToGCHandle(paramValue));
         }
@@ -160,8 +160,8 @@ namespace UnityEngineProxy
         {
             if ((Polygon2D_Set_Custom_PropPointsDelegate == null))
             {
-                Polygon2D_Set_Custom_PropPointsDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16512))))), typeof(D_45_delegateType))));
+                Polygon2D_Set_Custom_PropPointsDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16512))), typeof(D_45_delegateType))));
             }
             Polygon2D_Set_Custom_PropPointsDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), WinRTBridge.GCHandledObjects.ArrayToGCHandle(paramValue));
         }
@@ -170,8 +170,8 @@ namespace UnityEngineProxy
         {
             if ((Camera_Set_Custom_PropLayerCullDistancesDelegate == null))
             {
-                Camera_Set_Custom_PropLayerCullDistancesDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16520))))), typeof(D_45_delegateType))));
+                Camera_Set_Custom_PropLayerCullDistancesDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16520))), typeof(D_45_delegateType))));
             }
             Camera_Set_Custom_PropLayerCullDistancesDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), WinRTBridge.GCHandledObjects.ArrayToGCHandle(paramValue));
         }
@@ -180,8 +180,8 @@ namespace UnityEngineProxy
         {
             if ((File_CUSTOM_WriteAllBytesDelegate == null))
             {
-                File_CUSTOM_WriteAllBytesDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16528))))), typeof(D_45_delegateType))));
+                File_CUSTOM_WriteAllBytesDelegate = ((D_45_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16528))), typeof(D_45_delegateType))));
             }
             // The path stays pinned only for the duration of the native call below. The native
             // side must not keep the address after it returns.
@@ -198,8 +198,8 @@ namespace UnityEngineProxy
                 // D_46 is a different delegate type from D_45 because this call takes a bool and a
                 // float. The delegate type must match the native signature, or the arguments are
                 // read wrongly.
-                SkinnedCloth_CUSTOM_SetEnabledFadingDelegate = ((D_46_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16536))))), typeof(D_46_delegateType))));
+                SkinnedCloth_CUSTOM_SetEnabledFadingDelegate = ((D_46_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16536))), typeof(D_46_delegateType))));
             }
             SkinnedCloth_CUSTOM_SetEnabledFadingDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), enabled, interpolationTime);
         }
@@ -215,8 +215,8 @@ namespace UnityEngineProxy
             {
                 // D_47 is shared by every four-argument call that returns bool, so an unrelated
                 // function can reuse it only if its native signature is the same.
-                Physics2D_CUSTOM_INTERNAL_CALL_Internal_RaycastDelegate = ((D_47_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16544))))), typeof(D_47_delegateType))));
+                Physics2D_CUSTOM_INTERNAL_CALL_Internal_RaycastDelegate = ((D_47_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16544))), typeof(D_47_delegateType))));
             }
             return Physics2D_CUSTOM_INTERNAL_CALL_Internal_RaycastDelegate(pointA, pointB, hitInfo, layermask);
         }
@@ -229,8 +229,8 @@ namespace UnityEngineProxy
         {
             if ((NavMesh_CUSTOM_INTERNAL_CALL_RaycastDelegate == null))
             {
-                NavMesh_CUSTOM_INTERNAL_CALL_RaycastDelegate = ((D_47_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16552))))), typeof(D_47_delegateType))));
+                NavMesh_CUSTOM_INTERNAL_CALL_RaycastDelegate = ((D_47_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16552))), typeof(D_47_delegateType))));
             }
             return NavMesh_CUSTOM_INTERNAL_CALL_RaycastDelegate(sourcePosition, targetPosition, hit, passableMask);
         }
@@ -239,8 +239,8 @@ namespace UnityEngineProxy
         {
             if ((Handheld_CUSTOM_INTERNAL_CALL_PlayFullScreenMovieDelegate == null))
             {
-                Handheld_CUSTOM_INTERNAL_CALL_PlayFullScreenMovieDelegate = ((D_47_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16560))))), typeof(D_47_delegateType))));
+                Handheld_CUSTOM_INTERNAL_CALL_PlayFullScreenMovieDelegate = ((D_47_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16560))), typeof(D_47_delegateType))));
             }
             // The call and the return both sit inside the fixed block, so the string stays pinned
             // until the native call has finished.
@@ -259,8 +259,8 @@ namespace UnityEngineProxy
             {
                 // D_48 covers the three-argument bool calls. Arguments that look alike, such as
                 // int addresses and object pointers, all travel as int.
-                Physics2D_CUSTOM_INTERNAL_CALL_Internal_RaycastTestDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16568))))), typeof(D_48_delegateType))));
+                Physics2D_CUSTOM_INTERNAL_CALL_Internal_RaycastTestDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16568))), typeof(D_48_delegateType))));
             }
             return Physics2D_CUSTOM_INTERNAL_CALL_Internal_RaycastTestDelegate(pointA, pointB, layermask);
         }
@@ -273,8 +273,8 @@ namespace UnityEngineProxy
         {
             if ((NavMeshAgent_CUSTOM_INTERNAL_CALL_RaycastDelegate == null))
             {
-                NavMeshAgent_CUSTOM_INTERNAL_CALL_RaycastDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16576))))), typeof(D_48_delegateType))));
+                NavMeshAgent_CUSTOM_INTERNAL_CALL_RaycastDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16576))), typeof(D_48_delegateType))));
             }
             return NavMeshAgent_CUSTOM_INTERNAL_CALL_RaycastDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), targetPosition, hit);
         }
@@ -287,8 +287,8 @@ namespace UnityEngineProxy
         {
             if ((NavMesh_CUSTOM_INTERNAL_CALL_FindClosestEdgeDelegate == null))
             {
-                NavMesh_CUSTOM_INTERNAL_CALL_FindClosestEdgeDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16584))))), typeof(D_48_delegateType))));
+                NavMesh_CUSTOM_INTERNAL_CALL_FindClosestEdgeDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16584))), typeof(D_48_delegateType))));
             }
             return NavMesh_CUSTOM_INTERNAL_CALL_FindClosestEdgeDelegate(sourcePosition, hit, passableMask);
         }
@@ -297,8 +297,8 @@ namespace UnityEngineProxy
         {
             if ((AnimationSet_CUSTOM_ReplaceClipDelegate == null))
             {
-                AnimationSet_CUSTOM_ReplaceClipDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16592))))), typeof(D_48_delegateType))));
+                AnimationSet_CUSTOM_ReplaceClipDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16592))), typeof(D_48_delegateType))));
             }
             // The clip name is pinned while both object pointers are resolved and passed in the
             // same call.
@@ -314,8 +314,8 @@ namespace UnityEngineProxy
         {
             if ((Animation_CUSTOM_PlayDelegate == null))
             {
-                Animation_CUSTOM_PlayDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16600))))), typeof(D_48_delegateType))));
+                Animation_CUSTOM_PlayDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16600))), typeof(D_48_delegateType))));
             }
             // The animation name is pinned only for this call. A null name reaches the native side
             // as a null pointer.
@@ -333,8 +333,8 @@ namespace UnityEngineProxy
         {
             if ((GUIElement_CUSTOM_INTERNAL_CALL_HitTestDelegate == null))
             {
-                GUIElement_CUSTOM_INTERNAL_CALL_HitTestDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16608))))), typeof(D_48_delegateType))));
+                GUIElement_CUSTOM_INTERNAL_CALL_HitTestDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16608))), typeof(D_48_delegateType))));
             }
             return GUIElement_CUSTOM_INTERNAL_CALL_HitTestDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), screenPosition, ((camera != null) ? ((UnityEngine.Object)(camera)).m_CachedPtr : 0));
         }
@@ -343,8 +343,8 @@ namespace UnityEngineProxy
         {
             if ((Texture2D_CUSTOM_Internal_ResizeWHDelegate == null))
             {
-                Texture2D_CUSTOM_Internal_ResizeWHDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16616))))), typeof(D_48_delegateType))));
+                Texture2D_CUSTOM_Internal_ResizeWHDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16616))), typeof(D_48_delegateType))));
             }
             return Texture2D_CUSTOM_Internal_ResizeWHDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), width, height);
         }
@@ -357,8 +357,8 @@ namespace UnityEngineProxy
         {
             if ((Bounds_CUSTOM_INTERNAL_CALL_Internal_IntersectRayDelegate == null))
             {
-                Bounds_CUSTOM_INTERNAL_CALL_Internal_IntersectRayDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16624))))), typeof(D_48_delegateType))));
+                Bounds_CUSTOM_INTERNAL_CALL_Internal_IntersectRayDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16624))), typeof(D_48_delegateType))));
             }
             return Bounds_CUSTOM_INTERNAL_CALL_Internal_IntersectRayDelegate(ray, bounds, distance);
         }
@@ -370,8 +370,8 @@ namespace UnityEngineProxy
         {
             if ((Camera_CUSTOM_Internal_RenderToCubemapRTDelegate == null))
             {
-                Camera_CUSTOM_Internal_RenderToCubemapRTDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16632))))), typeof(D_48_delegateType))));
+                Camera_CUSTOM_Internal_RenderToCubemapRTDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16632))), typeof(D_48_delegateType))));
             }
             return Camera_CUSTOM_Internal_RenderToCubemapRTDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), ((cubemap != null) ? ((UnityEngine.Object)(cubemap)).m_CachedPtr : 0), faceMask);
         }
@@ -380,8 +380,8 @@ namespace UnityEngineProxy
         {
             if ((Camera_CUSTOM_Internal_RenderToCubemapTextureDelegate == null))
             {
-                Camera_CUSTOM_Internal_RenderToCubemapTextureDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16640))))), typeof(D_48_delegateType))));
+                Camera_CUSTOM_Internal_RenderToCubemapTextureDelegate = ((D_48_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16640))), typeof(D_48_delegateType))));
             }
             return Camera_CUSTOM_Internal_RenderToCubemapTextureDelegate(((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0), ((cubemap != null) ? ((UnityEngine.Object)(cubemap)).m_CachedPtr : 0), faceMask);
         }
@@ -392,8 +392,8 @@ namespace UnityEngineProxy
             {
                 // D_49 returns a handle value, which the caller must convert. Its result is not
                 // usable as a pointer directly.
-                Physics2D_CUSTOM_INTERNAL_CALL_LinecastAllDelegate = ((D_49_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16648))))), typeof(D_49_delegateType))));
+                Physics2D_CUSTOM_INTERNAL_CALL_LinecastAllDelegate = ((D_49_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16648))), typeof(D_49_delegateType))));
             }
             // The native result is a GC handle, not a managed array. It is converted back to the
             // array object before it reaches managed code.
@@ -404,8 +404,8 @@ namespace UnityEngineProxy
         {
             if ((Cubemap_CUSTOM_GetPixelsDelegate == null))
             {
-                Cubemap_CUSTOM_GetPixelsDelegate = ((D_49_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16656))))), typeof(D_49_delegateType))));
+                Cubemap_CUSTOM_GetPixelsDelegate = ((D_49_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16656))), typeof(D_49_delegateType))));
             }
             // face and miplevel are passed through without range checks, so any bounds rule is
             // enforced natively, if at all.
@@ -416,8 +416,8 @@ namespace UnityEngineProxy
         {
             if ((Object_CUSTOM_INTERNAL_CALL_Internal_InstantiateSingleDelegate == null))
             {
-                Object_CUSTOM_INTERNAL_CALL_Internal_InstantiateSingleDelegate = ((D_49_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16664))))), typeof(D_49_delegateType))));
+                Object_CUSTOM_INTERNAL_CALL_Internal_InstantiateSingleDelegate = ((D_49_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16664))), typeof(D_49_delegateType))));
             }
             // The new object comes back as a GC handle and is turned into the managed object here.
             // pos and rot are addresses, and a null template is sent as 0.
@@ -437,8 +437,8 @@ namespace UnityEngineProxy
             {
                 // D_50 takes an output address and an object pointer. Every struct getter below
                 // reuses it, whatever the struct size.
-                HingeJoint2D_Get_Custom_PropMotorDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16672))))), typeof(D_50_delegateType))));
+                HingeJoint2D_Get_Custom_PropMotorDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16672))), typeof(D_50_delegateType))));
             }
             // The argument order is output address first, then self. This is the reverse of the
             // setters, and it must match the native signature.
@@ -452,8 +452,8 @@ namespace UnityEngineProxy
             UnityEngine.JointAngleLimits2D ret = default(UnityEngine.JointAngleLimits2D);
             if ((HingeJoint2D_Get_Custom_PropLimitsDelegate == null))
             {
-                HingeJoint2D_Get_Custom_PropLimitsDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16680))))), typeof(D_50_delegateType))));
+                HingeJoint2D_Get_Custom_PropLimitsDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16680))), typeof(D_50_delegateType))));
             }
             // ret lives on the stack, so its address stays put during the call without pinning.
             HingeJoint2D_Get_Custom_PropLimitsDelegate(((int)(&(ret))), ((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0));
@@ -465,8 +465,8 @@ namespace UnityEngineProxy
             UnityEngine.JointMotor2D ret = default(UnityEngine.JointMotor2D);
             if ((SliderJoint2D_Get_Custom_PropMotorDelegate == null))
             {
-                SliderJoint2D_Get_Custom_PropMotorDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16688))))), typeof(D_50_delegateType))));
+                SliderJoint2D_Get_Custom_PropMotorDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16688))), typeof(D_50_delegateType))));
             }
             SliderJoint2D_Get_Custom_PropMotorDelegate(((int)(&(ret))), ((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0));
             return ret;
@@ -477,8 +477,8 @@ namespace UnityEngineProxy
             UnityEngine.JointTranslationLimits2D ret = default(UnityEngine.JointTranslationLimits2D);
             if ((SliderJoint2D_Get_Custom_PropLimitsDelegate == null))
             {
-                SliderJoint2D_Get_Custom_PropLimitsDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16696))))), typeof(D_50_delegateType))));
+                SliderJoint2D_Get_Custom_PropLimitsDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16696))), typeof(D_50_delegateType))));
             }
             // The native side must write exactly the size of JointTranslationLimits2D through this
             // address. A larger write would corrupt the stack.
@@ -491,8 +491,8 @@ namespace UnityEngineProxy
             UnityEngine.OffMeshLinkData ret = default(UnityEngine.OffMeshLinkData);
             if ((NavMeshAgent_CUSTOM_GetCurrentOffMeshLinkDataInternalDelegate == null))
             {
-                NavMeshAgent_CUSTOM_GetCurrentOffMeshLinkDataInternalDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16704))))), typeof(D_50_delegateType))));
+                NavMeshAgent_CUSTOM_GetCurrentOffMeshLinkDataInternalDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16704))), typeof(D_50_delegateType))));
             }
             // The off-mesh link data is copied into the local struct. No managed object is
             // allocated until the box on return.
@@ -505,8 +505,8 @@ namespace UnityEngineProxy
             UnityEngine.OffMeshLinkData ret = default(UnityEngine.OffMeshLinkData);
             if ((NavMeshAgent_CUSTOM_GetNextOffMeshLinkDataInternalDelegate == null))
             {
-                NavMeshAgent_CUSTOM_GetNextOffMeshLinkDataInternalDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16712))))), typeof(D_50_delegateType))));
+                NavMeshAgent_CUSTOM_GetNextOffMeshLinkDataInternalDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16712))), typeof(D_50_delegateType))));
             }
             NavMeshAgent_CUSTOM_GetNextOffMeshLinkDataInternalDelegate(((int)(&(ret))), ((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0));
             return ret;
@@ -517,8 +517,8 @@ namespace UnityEngineProxy
             UnityEngine.Vector3 ret = default(UnityEngine.Vector3);
             if ((Animator_Get_Custom_PropDeltaPositionDelegate == null))
             {
-                Animator_Get_Custom_PropDeltaPositionDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16720))))), typeof(D_50_delegateType))));
+                Animator_Get_Custom_PropDeltaPositionDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16720))), typeof(D_50_delegateType))));
             }
             // The struct address is narrowed to int, which assumes a 32-bit process, as the other
             // int-typed addresses do.
@@ -531,8 +531,8 @@ namespace UnityEngineProxy
             UnityEngine.Quaternion ret = default(UnityEngine.Quaternion);
             if ((Animator_Get_Custom_PropDeltaRotationDelegate == null))
             {
-                Animator_Get_Custom_PropDeltaRotationDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(((long)(*((long*)(((byte*)(funcPointers)) 
-                                + 16728))))), typeof(D_50_delegateType))));
+                Animator_Get_Custom_PropDeltaRotationDelegate = ((D_50_delegateType)(System.Runtime.InteropServices.Marshal.GetDelegateForFunctionPointer(new System.IntPtr(*((long*)(((byte*)(funcPointers)) 
+                                + 16728))), typeof(D_50_delegateType))));
             }
             Animator_Get_Custom_PropDeltaRotationDelegate(((int)(&(ret))), ((self != null) ? ((UnityEngine.Object)(self)).m_CachedPtr : 0));
             return ret;

@@ -22,7 +22,7 @@ namespace UnityEngineProxy
 				// change to the slot has no effect here. Each method owns one slot, from 92 to 135
 				// in order, and every one is bound through D_8_delegateType with a handle and an
 				// int.
-				AnimationEvent_Set_Custom_PropStringParameterDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 92)), typeof(D_8_delegateType)));
+				AnimationEvent_Set_Custom_PropStringParameterDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 92)), typeof(D_8_delegateType)));
 			}
 			// The pointer from fixed is valid only inside this block, because the string stays
 			// pinned only until the block ends. The native side must copy the characters before it
@@ -42,7 +42,7 @@ namespace UnityEngineProxy
 		{
 			if (AnimationEvent_Set_Custom_PropIntParameterDelegate == null)
 			{
-				AnimationEvent_Set_Custom_PropIntParameterDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 93)), typeof(D_8_delegateType)));
+				AnimationEvent_Set_Custom_PropIntParameterDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 93)), typeof(D_8_delegateType)));
 			}
 			AnimationEvent_Set_Custom_PropIntParameterDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -56,7 +56,7 @@ namespace UnityEngineProxy
 		{
 			if (AnimationEvent_Set_Custom_PropObjectReferenceParameterDelegate == null)
 			{
-				AnimationEvent_Set_Custom_PropObjectReferenceParameterDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 94)), typeof(D_8_delegateType)));
+				AnimationEvent_Set_Custom_PropObjectReferenceParameterDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 94)), typeof(D_8_delegateType)));
 			}
 			// A null reference goes across as 0 rather than as a handle. A non-null value must be
 			// a UnityEngine.Object, or the cast throws InvalidCastException before the native
@@ -72,7 +72,7 @@ namespace UnityEngineProxy
 		{
 			if (AnimationEvent_Set_Custom_PropFunctionNameDelegate == null)
 			{
-				AnimationEvent_Set_Custom_PropFunctionNameDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 95)), typeof(D_8_delegateType)));
+				AnimationEvent_Set_Custom_PropFunctionNameDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 95)), typeof(D_8_delegateType)));
 			}
 			fixed( char* paramValue_ptr = paramValue)
 			{
@@ -85,7 +85,7 @@ namespace UnityEngineProxy
 		{
 			if (AnimationEvent_Set_Custom_PropMessageOptionsDelegate == null)
 			{
-				AnimationEvent_Set_Custom_PropMessageOptionsDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 96)), typeof(D_8_delegateType)));
+				AnimationEvent_Set_Custom_PropMessageOptionsDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 96)), typeof(D_8_delegateType)));
 			}
 			AnimationEvent_Set_Custom_PropMessageOptionsDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -98,7 +98,7 @@ namespace UnityEngineProxy
 		{
 			if (AnimationCurve_CUSTOM_RemoveKeyDelegate == null)
 			{
-				AnimationCurve_CUSTOM_RemoveKeyDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 97)), typeof(D_8_delegateType)));
+				AnimationCurve_CUSTOM_RemoveKeyDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 97)), typeof(D_8_delegateType)));
 			}
 			AnimationCurve_CUSTOM_RemoveKeyDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), index);
 		}
@@ -108,7 +108,7 @@ namespace UnityEngineProxy
 		{
 			if (AnimationCurve_Set_Custom_PropPreWrapModeDelegate == null)
 			{
-				AnimationCurve_Set_Custom_PropPreWrapModeDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 98)), typeof(D_8_delegateType)));
+				AnimationCurve_Set_Custom_PropPreWrapModeDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 98)), typeof(D_8_delegateType)));
 			}
 			AnimationCurve_Set_Custom_PropPreWrapModeDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -118,7 +118,7 @@ namespace UnityEngineProxy
 		{
 			if (AnimationCurve_Set_Custom_PropPostWrapModeDelegate == null)
 			{
-				AnimationCurve_Set_Custom_PropPostWrapModeDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 99)), typeof(D_8_delegateType)));
+				AnimationCurve_Set_Custom_PropPostWrapModeDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 99)), typeof(D_8_delegateType)));
 			}
 			AnimationCurve_Set_Custom_PropPostWrapModeDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -128,7 +128,7 @@ namespace UnityEngineProxy
 		{
 			if (AnimationState_Set_Custom_PropWrapModeDelegate == null)
 			{
-				AnimationState_Set_Custom_PropWrapModeDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 100)), typeof(D_8_delegateType)));
+				AnimationState_Set_Custom_PropWrapModeDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 100)), typeof(D_8_delegateType)));
 			}
 			AnimationState_Set_Custom_PropWrapModeDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -138,7 +138,7 @@ namespace UnityEngineProxy
 		{
 			if (AnimationState_Set_Custom_PropLayerDelegate == null)
 			{
-				AnimationState_Set_Custom_PropLayerDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 101)), typeof(D_8_delegateType)));
+				AnimationState_Set_Custom_PropLayerDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 101)), typeof(D_8_delegateType)));
 			}
 			AnimationState_Set_Custom_PropLayerDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -152,7 +152,7 @@ namespace UnityEngineProxy
 		{
 			if (AnimationState_CUSTOM_RemoveMixingTransformDelegate == null)
 			{
-				AnimationState_CUSTOM_RemoveMixingTransformDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 102)), typeof(D_8_delegateType)));
+				AnimationState_CUSTOM_RemoveMixingTransformDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 102)), typeof(D_8_delegateType)));
 			}
 			AnimationState_CUSTOM_RemoveMixingTransformDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), mix != null ? ((UnityEngine.Object)mix).m_CachedPtr : 0);
 		}
@@ -162,7 +162,7 @@ namespace UnityEngineProxy
 		{
 			if (AnimationState_Set_Custom_PropNameDelegate == null)
 			{
-				AnimationState_Set_Custom_PropNameDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 103)), typeof(D_8_delegateType)));
+				AnimationState_Set_Custom_PropNameDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 103)), typeof(D_8_delegateType)));
 			}
 			// The name is pinned only while the native call runs.
 			fixed( char* paramValue_ptr = paramValue)
@@ -176,7 +176,7 @@ namespace UnityEngineProxy
 		{
 			if (AnimationState_Set_Custom_PropBlendModeDelegate == null)
 			{
-				AnimationState_Set_Custom_PropBlendModeDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 104)), typeof(D_8_delegateType)));
+				AnimationState_Set_Custom_PropBlendModeDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 104)), typeof(D_8_delegateType)));
 			}
 			AnimationState_Set_Custom_PropBlendModeDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -190,7 +190,7 @@ namespace UnityEngineProxy
 		{
 			if (GameObject_CUSTOM_Internal_CreateGameObjectDelegate == null)
 			{
-				GameObject_CUSTOM_Internal_CreateGameObjectDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 105)), typeof(D_8_delegateType)));
+				GameObject_CUSTOM_Internal_CreateGameObjectDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 105)), typeof(D_8_delegateType)));
 			}
 			fixed( char* name_ptr = name)
 			{
@@ -206,7 +206,7 @@ namespace UnityEngineProxy
 		{
 			if (Graphics_CUSTOM_Internal_SetRTBuffersDelegate == null)
 			{
-				Graphics_CUSTOM_Internal_SetRTBuffersDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 106)), typeof(D_8_delegateType)));
+				Graphics_CUSTOM_Internal_SetRTBuffersDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 106)), typeof(D_8_delegateType)));
 			}
 			// The array goes through ArrayToGCHandle rather than ObjectToGCHandle, so the native
 			// side receives an array handle. Keep it that way if the parameter type changes.
@@ -221,7 +221,7 @@ namespace UnityEngineProxy
 		{
 			if (GeometryUtility_CUSTOM_INTERNAL_CALL_Internal_ExtractPlanesDelegate == null)
 			{
-				GeometryUtility_CUSTOM_INTERNAL_CALL_Internal_ExtractPlanesDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 107)), typeof(D_8_delegateType)));
+				GeometryUtility_CUSTOM_INTERNAL_CALL_Internal_ExtractPlanesDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 107)), typeof(D_8_delegateType)));
 			}
 			GeometryUtility_CUSTOM_INTERNAL_CALL_Internal_ExtractPlanesDelegate((int) WinRTBridge.GCHandledObjects.ArrayToGCHandle(planes), worldToProjectionMatrix);
 		}
@@ -231,7 +231,7 @@ namespace UnityEngineProxy
 		{
 			if (Font_CUSTOM_Internal_CreateFontDelegate == null)
 			{
-				Font_CUSTOM_Internal_CreateFontDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 108)), typeof(D_8_delegateType)));
+				Font_CUSTOM_Internal_CreateFontDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 108)), typeof(D_8_delegateType)));
 			}
 			// The font name is pinned only for the duration of the call.
 			fixed( char* name_ptr = name)
@@ -245,7 +245,7 @@ namespace UnityEngineProxy
 		{
 			if (TouchScreenKeyboard_Set_Custom_PropTextDelegate == null)
 			{
-				TouchScreenKeyboard_Set_Custom_PropTextDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 109)), typeof(D_8_delegateType)));
+				TouchScreenKeyboard_Set_Custom_PropTextDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 109)), typeof(D_8_delegateType)));
 			}
 			// The keyboard text pointer is valid only inside this block.
 			fixed( char* paramValue_ptr = paramValue)
@@ -259,7 +259,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyleState_CUSTOM_SetBackgroundInternalDelegate == null)
 			{
-				GUIStyleState_CUSTOM_SetBackgroundInternalDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 110)), typeof(D_8_delegateType)));
+				GUIStyleState_CUSTOM_SetBackgroundInternalDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 110)), typeof(D_8_delegateType)));
 			}
 			// A null background goes across as 0, so the native side sees no texture.
 			GUIStyleState_CUSTOM_SetBackgroundInternalDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue != null ? ((UnityEngine.Object)paramValue).m_CachedPtr : 0);
@@ -275,7 +275,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyleState_CUSTOM_INTERNAL_get_textColorDelegate == null)
 			{
-				GUIStyleState_CUSTOM_INTERNAL_get_textColorDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 111)), typeof(D_8_delegateType)));
+				GUIStyleState_CUSTOM_INTERNAL_get_textColorDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 111)), typeof(D_8_delegateType)));
 			}
 			GUIStyleState_CUSTOM_INTERNAL_get_textColorDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -285,7 +285,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyleState_CUSTOM_INTERNAL_set_textColorDelegate == null)
 			{
-				GUIStyleState_CUSTOM_INTERNAL_set_textColorDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 112)), typeof(D_8_delegateType)));
+				GUIStyleState_CUSTOM_INTERNAL_set_textColorDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 112)), typeof(D_8_delegateType)));
 			}
 			GUIStyleState_CUSTOM_INTERNAL_set_textColorDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -295,7 +295,7 @@ namespace UnityEngineProxy
 		{
 			if (RectOffset_Set_Custom_PropLeftDelegate == null)
 			{
-				RectOffset_Set_Custom_PropLeftDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 113)), typeof(D_8_delegateType)));
+				RectOffset_Set_Custom_PropLeftDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 113)), typeof(D_8_delegateType)));
 			}
 			RectOffset_Set_Custom_PropLeftDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -305,7 +305,7 @@ namespace UnityEngineProxy
 		{
 			if (RectOffset_Set_Custom_PropRightDelegate == null)
 			{
-				RectOffset_Set_Custom_PropRightDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 114)), typeof(D_8_delegateType)));
+				RectOffset_Set_Custom_PropRightDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 114)), typeof(D_8_delegateType)));
 			}
 			RectOffset_Set_Custom_PropRightDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -315,7 +315,7 @@ namespace UnityEngineProxy
 		{
 			if (RectOffset_Set_Custom_PropTopDelegate == null)
 			{
-				RectOffset_Set_Custom_PropTopDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 115)), typeof(D_8_delegateType)));
+				RectOffset_Set_Custom_PropTopDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 115)), typeof(D_8_delegateType)));
 			}
 			RectOffset_Set_Custom_PropTopDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -325,7 +325,7 @@ namespace UnityEngineProxy
 		{
 			if (RectOffset_Set_Custom_PropBottomDelegate == null)
 			{
-				RectOffset_Set_Custom_PropBottomDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 116)), typeof(D_8_delegateType)));
+				RectOffset_Set_Custom_PropBottomDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 116)), typeof(D_8_delegateType)));
 			}
 			RectOffset_Set_Custom_PropBottomDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -335,7 +335,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyle_Set_Custom_PropNameDelegate == null)
 			{
-				GUIStyle_Set_Custom_PropNameDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 117)), typeof(D_8_delegateType)));
+				GUIStyle_Set_Custom_PropNameDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 117)), typeof(D_8_delegateType)));
 			}
 			// The style name is pinned only while the native call runs.
 			fixed( char* paramValue_ptr = paramValue)
@@ -349,7 +349,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyle_Set_Custom_PropImagePositionDelegate == null)
 			{
-				GUIStyle_Set_Custom_PropImagePositionDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 118)), typeof(D_8_delegateType)));
+				GUIStyle_Set_Custom_PropImagePositionDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 118)), typeof(D_8_delegateType)));
 			}
 			GUIStyle_Set_Custom_PropImagePositionDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -359,7 +359,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyle_Set_Custom_PropAlignmentDelegate == null)
 			{
-				GUIStyle_Set_Custom_PropAlignmentDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 119)), typeof(D_8_delegateType)));
+				GUIStyle_Set_Custom_PropAlignmentDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 119)), typeof(D_8_delegateType)));
 			}
 			GUIStyle_Set_Custom_PropAlignmentDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -369,7 +369,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyle_Set_Custom_PropClippingDelegate == null)
 			{
-				GUIStyle_Set_Custom_PropClippingDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 120)), typeof(D_8_delegateType)));
+				GUIStyle_Set_Custom_PropClippingDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 120)), typeof(D_8_delegateType)));
 			}
 			GUIStyle_Set_Custom_PropClippingDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -382,7 +382,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyle_CUSTOM_INTERNAL_get_contentOffsetDelegate == null)
 			{
-				GUIStyle_CUSTOM_INTERNAL_get_contentOffsetDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 121)), typeof(D_8_delegateType)));
+				GUIStyle_CUSTOM_INTERNAL_get_contentOffsetDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 121)), typeof(D_8_delegateType)));
 			}
 			GUIStyle_CUSTOM_INTERNAL_get_contentOffsetDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -392,7 +392,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyle_CUSTOM_INTERNAL_set_contentOffsetDelegate == null)
 			{
-				GUIStyle_CUSTOM_INTERNAL_set_contentOffsetDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 122)), typeof(D_8_delegateType)));
+				GUIStyle_CUSTOM_INTERNAL_set_contentOffsetDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 122)), typeof(D_8_delegateType)));
 			}
 			GUIStyle_CUSTOM_INTERNAL_set_contentOffsetDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -405,7 +405,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyle_CUSTOM_INTERNAL_get_Internal_clipOffsetDelegate == null)
 			{
-				GUIStyle_CUSTOM_INTERNAL_get_Internal_clipOffsetDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 123)), typeof(D_8_delegateType)));
+				GUIStyle_CUSTOM_INTERNAL_get_Internal_clipOffsetDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 123)), typeof(D_8_delegateType)));
 			}
 			GUIStyle_CUSTOM_INTERNAL_get_Internal_clipOffsetDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -415,7 +415,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyle_CUSTOM_INTERNAL_set_Internal_clipOffsetDelegate == null)
 			{
-				GUIStyle_CUSTOM_INTERNAL_set_Internal_clipOffsetDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 124)), typeof(D_8_delegateType)));
+				GUIStyle_CUSTOM_INTERNAL_set_Internal_clipOffsetDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 124)), typeof(D_8_delegateType)));
 			}
 			GUIStyle_CUSTOM_INTERNAL_set_Internal_clipOffsetDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -425,7 +425,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyle_CUSTOM_SetFontInternalDelegate == null)
 			{
-				GUIStyle_CUSTOM_SetFontInternalDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 125)), typeof(D_8_delegateType)));
+				GUIStyle_CUSTOM_SetFontInternalDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 125)), typeof(D_8_delegateType)));
 			}
 			// A null font goes across as 0. Any other value must be a UnityEngine.Object.
 			GUIStyle_CUSTOM_SetFontInternalDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue != null ? ((UnityEngine.Object)paramValue).m_CachedPtr : 0);
@@ -436,7 +436,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyle_Set_Custom_PropFontSizeDelegate == null)
 			{
-				GUIStyle_Set_Custom_PropFontSizeDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 126)), typeof(D_8_delegateType)));
+				GUIStyle_Set_Custom_PropFontSizeDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 126)), typeof(D_8_delegateType)));
 			}
 			GUIStyle_Set_Custom_PropFontSizeDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -446,7 +446,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyle_Set_Custom_PropFontStyleDelegate == null)
 			{
-				GUIStyle_Set_Custom_PropFontStyleDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 127)), typeof(D_8_delegateType)));
+				GUIStyle_Set_Custom_PropFontStyleDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 127)), typeof(D_8_delegateType)));
 			}
 			GUIStyle_Set_Custom_PropFontStyleDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -460,7 +460,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyle_CUSTOM_Internal_DrawDelegate == null)
 			{
-				GUIStyle_CUSTOM_Internal_DrawDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 128)), typeof(D_8_delegateType)));
+				GUIStyle_CUSTOM_Internal_DrawDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 128)), typeof(D_8_delegateType)));
 			}
 			GUIStyle_CUSTOM_Internal_DrawDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(content), arguments);
 		}
@@ -473,7 +473,7 @@ namespace UnityEngineProxy
 		{
 			if (GUIStyle_CUSTOM_Internal_DrawWithTextSelectionDelegate == null)
 			{
-				GUIStyle_CUSTOM_Internal_DrawWithTextSelectionDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 129)), typeof(D_8_delegateType)));
+				GUIStyle_CUSTOM_Internal_DrawWithTextSelectionDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 129)), typeof(D_8_delegateType)));
 			}
 			GUIStyle_CUSTOM_Internal_DrawWithTextSelectionDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(content), arguments);
 		}
@@ -486,7 +486,7 @@ namespace UnityEngineProxy
 		{
 			if (Event_CUSTOM_InitPtrDelegate == null)
 			{
-				Event_CUSTOM_InitPtrDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 130)), typeof(D_8_delegateType)));
+				Event_CUSTOM_InitPtrDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 130)), typeof(D_8_delegateType)));
 			}
 			Event_CUSTOM_InitPtrDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), ptr);
 		}
@@ -496,7 +496,7 @@ namespace UnityEngineProxy
 		{
 			if (Event_Set_Custom_PropTypeDelegate == null)
 			{
-				Event_Set_Custom_PropTypeDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 131)), typeof(D_8_delegateType)));
+				Event_Set_Custom_PropTypeDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 131)), typeof(D_8_delegateType)));
 			}
 			Event_Set_Custom_PropTypeDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -509,7 +509,7 @@ namespace UnityEngineProxy
 		{
 			if (Event_CUSTOM_INTERNAL_CALL_Internal_SetMousePositionDelegate == null)
 			{
-				Event_CUSTOM_INTERNAL_CALL_Internal_SetMousePositionDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 132)), typeof(D_8_delegateType)));
+				Event_CUSTOM_INTERNAL_CALL_Internal_SetMousePositionDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 132)), typeof(D_8_delegateType)));
 			}
 			Event_CUSTOM_INTERNAL_CALL_Internal_SetMousePositionDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -523,7 +523,7 @@ namespace UnityEngineProxy
 		{
 			if (Event_CUSTOM_Internal_GetMousePositionDelegate == null)
 			{
-				Event_CUSTOM_Internal_GetMousePositionDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 133)), typeof(D_8_delegateType)));
+				Event_CUSTOM_Internal_GetMousePositionDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 133)), typeof(D_8_delegateType)));
 			}
 			Event_CUSTOM_Internal_GetMousePositionDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -536,7 +536,7 @@ namespace UnityEngineProxy
 		{
 			if (Event_CUSTOM_INTERNAL_CALL_Internal_SetMouseDeltaDelegate == null)
 			{
-				Event_CUSTOM_INTERNAL_CALL_Internal_SetMouseDeltaDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 134)), typeof(D_8_delegateType)));
+				Event_CUSTOM_INTERNAL_CALL_Internal_SetMouseDeltaDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 134)), typeof(D_8_delegateType)));
 			}
 			Event_CUSTOM_INTERNAL_CALL_Internal_SetMouseDeltaDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
@@ -549,7 +549,7 @@ namespace UnityEngineProxy
 		{
 			if (Event_CUSTOM_Internal_GetMouseDeltaDelegate == null)
 			{
-				Event_CUSTOM_Internal_GetMouseDeltaDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(((long*) funcPointers) + 135)), typeof(D_8_delegateType)));
+				Event_CUSTOM_Internal_GetMouseDeltaDelegate =  (D_8_delegateType)(Marshal.GetDelegateForFunctionPointer( new System.IntPtr(*(funcPointers + 135)), typeof(D_8_delegateType)));
 			}
 			Event_CUSTOM_Internal_GetMouseDeltaDelegate((int) WinRTBridge.GCHandledObjects.ObjectToGCHandle(self), paramValue);
 		}
